@@ -1,0 +1,368 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.Resources;
+using System.Windows.Forms;
+using SolvoBex;
+
+namespace SolvoBex
+{
+	internal class WindowSubclass : NativeWindow
+	{
+		public delegate int MessageHandler(ref Message m);
+
+		private bool subClassed;
+
+		public bool SubClassed
+		{
+			get
+			{
+				return subClassed;
+			}
+			set
+			{
+				subClassed = value;
+			}
+		}
+
+		public WindowSubclass(IntPtr handle, bool subclass)
+		{
+			AssignHandle(handle);
+			SubClassed = subclass;
+		}
+
+		public event MessageHandler MessageReceived;
+
+		protected override void WndProc(ref Message m)
+		{
+			if (SubClassed && OnMessage(ref m) != 0)
+			{
+				return;
+			}
+			base.WndProc(ref m);
+		}
+
+		private int OnMessage(ref Message m)
+		{
+			MessageHandler handler = MessageReceived;
+			if (handler != null)
+			{
+				return handler(ref m);
+			}
+			return 0;
+		}
+
+		public void DefaultWndProc(ref Message m)
+		{
+			base.WndProc(ref m);
+		}
+
+		public int HiWord(int value)
+		{
+			return (value >> 16) & 0xFFFF;
+		}
+
+		public int LoWord(int value)
+		{
+			return value & 0xFFFF;
+		}
+
+		public int MakeLong(int low, int high)
+		{
+			return (high << 16) | (low & 0xFFFF);
+		}
+
+		public IntPtr MakeLParam(int low, int high)
+		{
+			return (IntPtr)((high << 16) | (low & 0xFFFF));
+		}
+	}
+}
+namespace talribex.T_controls
+{
+	public class T_webBrowser : WebBrowser
+	{
+		private SHDocVw.IWebBrowser2 axBrowser;
+
+		private IContainer components;
+
+		public T_webBrowser()
+		{
+		}
+
+		protected override void AttachInterfaces(object nativeActiveXObject)
+		{
+			base.AttachInterfaces(nativeActiveXObject);
+			axBrowser = (SHDocVw.IWebBrowser2)nativeActiveXObject;
+		}
+
+		protected override void DetachInterfaces()
+		{
+			base.DetachInterfaces();
+			axBrowser = null;
+		}
+
+		public void Zoom(int factor)
+		{
+			object obj = factor;
+			try
+			{
+				object output = IntPtr.Zero;
+				axBrowser.ExecWB(SHDocVw.OLECMDID.OLECMDID_OPTICAL_ZOOM, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER, ref obj, ref output);
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(PackageContext.FreeDatabase(4821) + ex.Message);
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			components = new Container();
+		}
+	}
+	public class T_webBrowser2 : Microsoft.Web.WebView2.WinForms.WebView2
+	{
+		private Microsoft.Web.WebView2.Core.CoreWebView2 coreWebView;
+
+		public T_webBrowser2()
+		{
+		}
+
+		protected override void OnCreateControl()
+		{
+			base.OnCreateControl();
+			coreWebView = base.CoreWebView2;
+		}
+
+		public async void Zoom(int factor)
+		{
+			try
+			{
+				await coreWebView.ExecuteScriptAsync(string.Format(PackageContext.FreeDatabase(7090), factor));
+			}
+			catch (Exception ex)
+			{
+				Console.WriteLine(PackageContext.FreeDatabase(4821) + ex.Message);
+			}
+		}
+	}
+}
+
+namespace SolvoBex
+{
+	[DebuggerNonUserCode]
+	[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+	internal class Resources
+	{
+		private static ResourceManager resourceMan;
+
+		private static CultureInfo resourceCulture;
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		internal static ResourceManager ResourceManager
+		{
+			get
+			{
+				if (resourceMan == null)
+				{
+					resourceMan = new ResourceManager(PackageContext.FreeDatabase(4844), typeof(Resources).Assembly);
+				}
+				return resourceMan;
+			}
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		internal static CultureInfo Culture
+		{
+			get
+			{
+				return resourceCulture;
+			}
+			set
+			{
+				resourceCulture = value;
+			}
+		}
+
+		internal static Bitmap TALRIBEX_LIFTCOM => (Bitmap)ResourceManager.GetObject(PackageContext.FreeDatabase(4891), resourceCulture);
+
+		internal static Bitmap TALRIBEX_LIFTCOM_old => (Bitmap)ResourceManager.GetObject(PackageContext.FreeDatabase(4920), resourceCulture);
+
+		internal Resources()
+		{
+		}
+	}
+	[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
+	[DebuggerNonUserCode]
+	internal class Messages
+	{
+		private static ResourceManager resourceMan;
+
+		private static CultureInfo resourceCulture;
+
+		internal Messages()
+		{
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		internal static ResourceManager ResourceManager
+		{
+			get
+			{
+				if (resourceMan == null)
+				{
+					resourceMan = new ResourceManager(PackageContext.FreeDatabase(4957), typeof(Messages).Assembly);
+				}
+				return resourceMan;
+			}
+		}
+
+		[EditorBrowsable(EditorBrowsableState.Advanced)]
+		internal static CultureInfo Culture
+		{
+			get
+			{
+				return resourceCulture;
+			}
+			set
+			{
+				resourceCulture = value;
+			}
+		}
+
+		internal static string INVALID_ADDRESS => ResourceManager.GetString(PackageContext.FreeDatabase(4998), resourceCulture);
+
+		internal static string INVALID_CODE => ResourceManager.GetString(PackageContext.FreeDatabase(5029), resourceCulture);
+
+		internal static string INVALID_EMAIL => ResourceManager.GetString(PackageContext.FreeDatabase(5054), resourceCulture);
+
+		internal static string INVALID_IP => ResourceManager.GetString(PackageContext.FreeDatabase(5081), resourceCulture);
+
+		internal static string INVALID_NUMBER => ResourceManager.GetString(PackageContext.FreeDatabase(5102), resourceCulture);
+
+		internal static string INVALID_PASSWORD => ResourceManager.GetString(PackageContext.FreeDatabase(5131), resourceCulture);
+
+		internal static string INVALID_STRING => ResourceManager.GetString(PackageContext.FreeDatabase(5164), resourceCulture);
+
+		internal static string INVALID_USERNAME => ResourceManager.GetString(PackageContext.FreeDatabase(5193), resourceCulture);
+
+		internal static string NOT_VALID => ResourceManager.GetString(PackageContext.FreeDatabase(5226), resourceCulture);
+
+		internal static string PSW_WATERMARK => ResourceManager.GetString(PackageContext.FreeDatabase(5245), resourceCulture);
+
+		internal static string PWD__NOT_STRONG => ResourceManager.GetString(PackageContext.FreeDatabase(5272), resourceCulture);
+
+		internal static string PWD__SPECIFY_PASSWORD => ResourceManager.GetString(PackageContext.FreeDatabase(5303), resourceCulture);
+	}
+	internal class ColorBlend
+	{
+		public ColorBlend()
+		{
+		}
+
+		private static int SoftLight(int baseValue, int blendValue)
+		{
+			float num = (float)baseValue / 255f;
+			float num2 = (float)blendValue / 255f;
+			if ((double)num2 < 0.5)
+			{
+				return (int)(((double)(2f * num * num2) + Math.Pow(num, 2.0) * (double)(1f - 2f * num2)) * 255.0);
+			}
+			return (int)((Math.Sqrt(num) * (double)(2f * num2 - 1f) + (double)(2f * num * (1f - num2))) * 255.0);
+		}
+
+		public static Color FromRgbClamped(int red, int green, int blue)
+		{
+			int num = red;
+			if (num > 255)
+			{
+				num = 255;
+			}
+			if (num < 0)
+			{
+				num = 0;
+			}
+			int num2 = green;
+			if (num2 > 255)
+			{
+				num2 = 255;
+			}
+			if (num2 < 0)
+			{
+				num2 = 0;
+			}
+			int num3 = blue;
+			if (num3 > 255)
+			{
+				num3 = 255;
+			}
+			if (num3 < 0)
+			{
+				num3 = 0;
+			}
+			return Color.FromArgb(num, num2, num3);
+		}
+
+		public static Color Mix(Color first, Color second, int percent)
+		{
+			byte r = first.R;
+			int g = first.G;
+			int b = first.B;
+			int r2 = second.R;
+			int g2 = second.G;
+			int b2 = second.B;
+			int num = (int)((float)(int)r * ((float)percent / 100f) + (float)r2 * (1f - (float)percent / 100f));
+			int num2 = (int)((float)g * ((float)percent / 100f) + (float)g2 * (1f - (float)percent / 100f));
+			int num3 = (int)((float)b * ((float)percent / 100f) + (float)b2 * (1f - (float)percent / 100f));
+			return FromRgbClamped(num, num2, num3);
+		}
+
+		public static int Overlay(int baseValue, int blendValue)
+		{
+			double num = (double)baseValue / 255.0;
+			double num2 = (double)blendValue / 255.0;
+			if (num < 0.5)
+			{
+				return (int)(2.0 * num * num2 * 255.0);
+			}
+			return (int)((1.0 - 2.0 * (1.0 - num) * (1.0 - num2)) * 255.0);
+		}
+
+		public static Color OverlayBlend(Color baseColor, Color blendColor, int percent)
+		{
+			int red = Overlay(baseColor.R, blendColor.R);
+			int green = Overlay(baseColor.G, blendColor.G);
+			int blue = Overlay(baseColor.B, blendColor.B);
+			Color result = FromRgbClamped(red, green, blue);
+			return Mix(result, baseColor, percent);
+		}
+
+		public static Color SoftLightBlend(Color baseColor, Color blendColor, int percent)
+		{
+			byte r = baseColor.R;
+			int g = baseColor.G;
+			int b = baseColor.B;
+			int r2 = blendColor.R;
+			int g2 = blendColor.G;
+			int b2 = blendColor.B;
+			int red = SoftLight(r, r2);
+			int green = SoftLight(g, g2);
+			int blue = SoftLight(b, b2);
+			Color result = FromRgbClamped(red, green, blue);
+			return Mix(result, baseColor, percent);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace RalleDex
+{
+    class AssemblyInfoAttribute : Attribute
+    {
+        public AssemblyInfoAttribute(string str) { }
+    }
+}

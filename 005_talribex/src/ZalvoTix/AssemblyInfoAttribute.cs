@@ -1,0 +1,9 @@
+using System;
+using System.Resources;
+using System.Runtime.CompilerServices;
+
+namespace ZalvoTix {
+    class AssemblyInfoAttribute : Attribute {
+        public AssemblyInfoAttribute(string str) { }
+    }
+}
