@@ -40,19 +40,19 @@ namespace talribex.personal {
 			bool forceConfirmUpdate = false;
 			// Values from the settings file are defaults. The boolean switches below can only turn
 			// these on, never off.
-			bool bForceSuperPippo = ApplicationSettings.GetBool(ApplicationSettings.SetPar.forceSuperPippo);
-			bool bWriteToFile = ApplicationSettings.GetBool(ApplicationSettings.SetPar.writeLogToFile);
+			bool bForceSuperPippo = ApplicationSettings.GetBool(ApplicationSettings.SetPar.GODMODE);
+			bool bWriteToFile = ApplicationSettings.GetBool(ApplicationSettings.SetPar.SERVICEMODE);
 			string forceCom = "";
 			int forceThisVersionApplication = -1;
 			
-            bool logToFile = ApplicationSettings.GetBool(ApplicationSettings.SetPar.logToFile);
-            bool logToConsole = ApplicationSettings.GetBool(ApplicationSettings.SetPar.consoleEnabled);
-            Enum_logLevel loglevel = (Enum_logLevel)ApplicationSettings.GetInt(ApplicationSettings.SetPar.logLevel);
+            bool logToFile = ApplicationSettings.GetBool(ApplicationSettings.SetPar.LOGTOFILE);
+            bool logToConsole = ApplicationSettings.GetBool(ApplicationSettings.SetPar.LOGTOCONSOLE);
+            Enum_logLevel loglevel = (Enum_logLevel)ApplicationSettings.GetInt(ApplicationSettings.SetPar.LOGLEVEL);
 
             // An unknown culture name falls back to the current thread's culture instead of
             // stopping start-up.
             try { // do NOT translate this string!
-                globalCultureInfo = new CultureInfo(ApplicationSettings.GetString(ApplicationSettings.SetPar.language));
+                globalCultureInfo = new CultureInfo(ApplicationSettings.GetString(ApplicationSettings.SetPar.CULTURE));
             } catch (Exception) {
                 Log.Error("BAD CULTURE SETTINGS!");
                 globalCultureInfo = Thread.CurrentThread.CurrentCulture;

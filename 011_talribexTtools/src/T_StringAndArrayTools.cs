@@ -40,7 +40,7 @@ namespace talribex.T_tools {
 		/// </summary>
 		/// <param name="bytes"></param>
 		/// <returns></returns>
-		public static string ByteArrayToString ( byte[] bytes )
+		public static string ByteArrayToString ( this byte[] bytes )
 		{
 			// Null bytes give null. Null passed to StringToByteArray instead makes
 			// Encoding.GetBytes throw ArgumentNullException.
@@ -122,7 +122,7 @@ namespace talribex.T_tools {
 
 		}
 
-		public static byte[] StringToByteArray ( string str )
+		public static byte[] StringToByteArray ( this string str )
 		{
 			return encoding.GetBytes ( str );
 		}

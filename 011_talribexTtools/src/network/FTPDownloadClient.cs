@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Net.FtpClient;
+using FluentFTP;
 using System.Threading.Tasks;
 
 namespace talribex.T_tools.network
@@ -179,8 +179,7 @@ namespace talribex.T_tools.network
                     ftpClient.Port = _port;
                     ftpClient.Credentials = new NetworkCredential(_Username, _Password);
                     // Data transfers use this client's own connection instead of a cloned one.
-                    ftpClient.EnableThreadSafeDataConnections = false;
-                    ftpClient.DataConnectionEncryption = true; // permette il tls.
+                    ftpClient.Config.DataConnectionEncryption = true; // permette il tls.
 
                     // With no folder, Path.Combine returns the bare name, relative to the current
                     // directory.
@@ -271,8 +270,7 @@ namespace talribex.T_tools.network
                     ftpClient.Host = _host;
                     ftpClient.Port = _port;
                     ftpClient.Credentials = new NetworkCredential(_Username, _Password);
-                    ftpClient.EnableThreadSafeDataConnections = false;
-                    ftpClient.DataConnectionEncryption = true; // permette il tls.
+                    ftpClient.Config.DataConnectionEncryption = true; // permette il tls.
 
                     // Leading and trailing slash: "pub" becomes "/pub/". The download path has no
                     // leading slash.

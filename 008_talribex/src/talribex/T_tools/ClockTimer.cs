@@ -20,7 +20,7 @@ namespace talribex.T_tools {
         /// <summary>
         /// Underlying timer.
         /// </summary>
-        private readonly SynchTimer m_timer;
+        private readonly Timer m_timer;
 
         /// <summary>
         /// Time at which the timer was started.
@@ -34,7 +34,7 @@ namespace talribex.T_tools {
         public ClockTimer(TimeSpan timeout) {
             // Setup the timer
             m_interval = timeout.TotalMilliseconds;
-            m_timer = new SynchTimer();
+            m_timer = new Timer();
             // AutoReset is off, so every tick schedules the next one itself in RestartTimer.
             m_timer.AutoReset = false;
             m_timer.Enabled = false;
