@@ -15,6 +15,8 @@ namespace OopsAssistant.Tests
         public void SettingsAreSavedReloadedAndReadBack()
         {
             Assert.True(ApplicationSettings.Init());
+            var culture = ApplicationSettings.GetString(ApplicationSettings.SetPar.CULTURE);
+            var level = ApplicationSettings.GetInt(ApplicationSettings.SetPar.LOGLEVEL);
             ApplicationSettings.SetParameter(ApplicationSettings.SetPar.CULTURE, "de-DE");
             ApplicationSettings.SetParameter(ApplicationSettings.SetPar.LOGLEVEL, 2);
             ApplicationSettings.SetParameter(ApplicationSettings.SetPar.GODMODE, true);
@@ -27,6 +29,8 @@ namespace OopsAssistant.Tests
             Assert.False(ApplicationSettings.GetBool(ApplicationSettings.SetPar.SERVICEMODE));
 
             ApplicationSettings.SetParameter(ApplicationSettings.SetPar.GODMODE, false);
+            ApplicationSettings.SetParameter(ApplicationSettings.SetPar.CULTURE, culture);
+            ApplicationSettings.SetParameter(ApplicationSettings.SetPar.LOGLEVEL, level);
             ApplicationSettings.Save();
         }
 

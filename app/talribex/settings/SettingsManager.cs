@@ -77,13 +77,11 @@ namespace talribex.settings
 
         public void SaveInFile()
         {
-            string text;
+            // One lock over snapshot and write, so a save started earlier never overwrites the
+            // file with older values.
             lock (syncObject)
             {
-                text = JsonConvert.SerializeObject(new SettingsFile { AppName = AppName, Values = new Dictionary<string, object>(data) }, Formatting.Indented);
-            }
-            lock (FilePath)
-            {
+                var text = JsonConvert.SerializeObject(new SettingsFile { AppName = AppName, Values = new Dictionary<string, object>(data) }, Formatting.Indented);
                 Directory.CreateDirectory(Path.GetDirectoryName(FilePath));
                 File.WriteAllText(FilePath, text);
             }
