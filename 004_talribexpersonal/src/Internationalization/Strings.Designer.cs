@@ -1005,5 +1005,13 @@ namespace talribex.personal.Internationalization {
                 return ResourceManager.GetString("WRITE_QUESTION", resourceCulture);
             }
         }
+        
+        // The keys of 002's copy of this class that this one lacked (the two copies are one class).
+        public static string AREA_TOO_SMALL => ResourceManager.GetString("AREA_TOO_SMALL", resourceCulture);
+        public static string CONNECTED => ResourceManager.GetString("CONNECTED", resourceCulture);
+        public static string CONNECTION_ERROR => ResourceManager.GetString("CONNECTION_ERROR", resourceCulture);
+        public static string DISCONNECTED => ResourceManager.GetString("DISCONNECTED", resourceCulture);
+        public static string INVALID_DESTINATION => ResourceManager.GetString("INVALID_DESTINATION", resourceCulture);
+        public static string NOT_AVAILABLE => ResourceManager.GetString("NOT_AVAILABLE", resourceCulture);
     }
 }
