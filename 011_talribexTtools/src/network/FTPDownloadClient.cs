@@ -180,6 +180,7 @@ namespace talribex.T_tools.network
                     ftpClient.Credentials = new NetworkCredential(_Username, _Password);
                     // Data transfers use this client's own connection instead of a cloned one.
                     ftpClient.Config.DataConnectionEncryption = true; // permette il tls.
+                    ftpClient.Connect();
 
                     // With no folder, Path.Combine returns the bare name, relative to the current
                     // directory.
