@@ -302,7 +302,7 @@ namespace talribex.personal
                             break;
                         case Enum_processMessage.NETWORK_ERROR:
                             theSpinner.ChangeText(Strings.UPDATE_MSG_NETWORK_ERROR);
-                            TMetroMessageBox.Show(this, Strings.UPDATE_MSG_ERROR, Strings.LABEL_WARNING, MetroMsgBoxButtons.OK, MetroMsgBoxIcon.Warning);
+                            TMetroMessageBox.Show(this, Strings.UPDATE_MSG_NETWORK_ERROR, Strings.LABEL_WARNING, MetroMsgBoxButtons.OK, MetroMsgBoxIcon.Warning);
                             UpdateGuiStatus(Enum_state._PREVIOUS);
                             break;
                         case Enum_processMessage.UPDATE_AVAILABLE:
@@ -377,7 +377,7 @@ namespace talribex.personal
                         break;
                     case Enum_processMessage.NETWORK_ERROR:
                         theSpinner.ChangeText(Strings.UPDATE_MSG_NETWORK_ERROR);
-                        TMetroMessageBox.Show(this, Strings.UPDATE_MSG_ERROR, Strings.LABEL_WARNING, MetroMsgBoxButtons.OK, MetroMsgBoxIcon.Warning);
+                        TMetroMessageBox.Show(this, Strings.UPDATE_MSG_NETWORK_ERROR, Strings.LABEL_WARNING, MetroMsgBoxButtons.OK, MetroMsgBoxIcon.Warning);
                         UpdateGuiStatus(Enum_state._PREVIOUS);
                         break;
                     case Enum_processMessage.UPDATE_AVAILABLE:

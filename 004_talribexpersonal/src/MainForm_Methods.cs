@@ -457,7 +457,7 @@ namespace talribex.personal
 
         private void CheckUpdate(bool requestedByUser)
         {
-            using (_updater = new Updater(ApplicationMemory.UPDATE_HOST,
+            _updater = new Updater(ApplicationMemory.UPDATE_HOST,
                                         ApplicationMemory.UPDATE_PORT,
                                         ApplicationMemory.UPDATE_USERNAME,
                                         ApplicationMemory.UPDATE_PASSWORD,
@@ -465,7 +465,7 @@ namespace talribex.personal
                                         "exe",
                                         Assembly.GetExecutingAssembly().GetName().Version,
                                         _canGetPrerelease,
-                                        false))
+                                        false);
             {
                 _updater.ProcessMessageEvent += updater_DownloadMessageEvent;
                 _updater.PercentDownloadEvent += updater_percentDownloadEvent;
@@ -586,7 +586,7 @@ namespace talribex.personal
             //verifico se ci sono aggiornamenti
             Version versionOnDevice = new Version(actFwVers, 1);
             
-            using (_firmwareDownloader = new Updater(ApplicationMemory.UPDATE_HOST,
+            _firmwareDownloader = new Updater(ApplicationMemory.UPDATE_HOST,
                                                         ApplicationMemory.UPDATE_PORT,
                                                         ApplicationMemory.UPDATE_USERNAME,
                                                         ApplicationMemory.UPDATE_PASSWORD,
@@ -594,7 +594,7 @@ namespace talribex.personal
                                                         "dfu", //dfu file
                                                         versionOnDevice,
                                                         false,
-                                                        false))
+                                                        false);
             {
                 _firmwareDownloader.ProcessMessageEvent += firmwareDownloader_ProcessMessageEvent;
                 _firmwareDownloader.PercentDownloadEvent += firmwareDownloader_PercentDowloadEvent;
@@ -615,7 +615,7 @@ namespace talribex.personal
                             DialogResult fuck = DialogResult.None;
                             CrossThreadExecuter.SafeExecution(() =>
                             {
-                                fuck = TMetroMessageBox.Show(this, string.Format(Strings.UPDATE_QUESTION_WHEN_UPDATE_PRESENT_SOFTWARE + (checkResult == Enum_updateType.PreNewVersion ? " (prerelease)" : null), newVersion.Major), Strings.LABEL_INFO, MetroMsgBoxButtons.YesNo, MetroMsgBoxIcon.Question);
+                                fuck = TMetroMessageBox.Show(this, string.Format(Strings.UPDATE_QUESTION_WHEN_UPDATE_PRESENT_FIRMWARE + (checkResult == Enum_updateType.PreNewVersion ? " (prerelease)" : null), newVersion.Major), Strings.LABEL_INFO, MetroMsgBoxButtons.YesNo, MetroMsgBoxIcon.Question);
                             });
 
                             if (fuck == DialogResult.No)
