@@ -1,0 +1,44 @@
+// Stand-in for MetroFramework.Forms.MetroForm (the MetroFramework UI library is not served by any
+// package registry): a white Form with a strip in its style colour along the top edge.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MetroFramework.Forms
+{
+    public class MetroForm : Form
+    {
+        private MetroColorStyle style = MetroColorStyle.Blue;
+        private bool resizable = true;
+
+        public MetroForm()
+        {
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            BackColor = MetroPaint.BackColor;
+            Padding = new Padding(20, 60, 20, 20);
+        }
+
+        /// <summary>Whether the user may drag the window's size.</summary>
+        public bool Resizable
+        {
+            get { return resizable; }
+            set
+            {
+                resizable = value;
+                FormBorderStyle = value ? FormBorderStyle.Sizable : FormBorderStyle.FixedSingle;
+            }
+        }
+
+        public MetroColorStyle Style
+        {
+            get { return style; }
+            set { style = value; Invalidate(); }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var brush = new SolidBrush(MetroPaint.StyleColor(style)))
+                e.Graphics.FillRectangle(brush, 0, 0, ClientSize.Width, 5);
+        }
+    }
+}
