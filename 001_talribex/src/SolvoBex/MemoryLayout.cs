@@ -6,7 +6,7 @@ using System.Media;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using talribex.T_controls;
-using talribex.T_controls.Utility;
+using static talribex.T_controls.Utility;
 namespace SolvoBex
 {
     // ReSharper disable once InconsistentNaming

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace SolvoBex
 {
-    class PackageContext
+    partial class PackageContext
     {
         internal static readonly byte[] syncObjectInitialized;
         static PackageContext() { if (syncObjectInitialized == null) { string resourceName = "RVRfY3RybGxpYiQ="; byte[] nameBytes = System.Convert.FromBase64String(resourceName); resourceName = System.Text.Encoding.UTF8.GetString(nameBytes, 0, nameBytes.Length); Stream stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName); syncObjectInitialized = XmlFileResolver.FreeDatabase(97L, stream); } }

@@ -595,7 +595,9 @@ namespace talribex.T_controls
         private int ComputeStrength(string text)
         {
             // The length test here is already covered by IsNullOrEmpty.
-            if (string.IsNullOrEmpty(text) || text.Length < 1 || text.Contains(PackageContext.ErrorContextLog(Directory.PWD)))
+            // The forbidden text is hidden; while it reads as empty, no password contains it.
+            string forbidden = PackageContext.ErrorContextLog(Directory.PWD);
+            if (string.IsNullOrEmpty(text) || text.Length < 1 || (forbidden.Length > 0 && text.Contains(forbidden)))
             {
                 return 0;
             }

@@ -1,4 +1,3 @@
-using talribex.T_ctrllib.UserControls;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SolvoBex.Properties;
-using talribex.T_ctrllib.UserControls;
 
 namespace talribex.T_controls
 {

@@ -138,7 +138,8 @@ namespace talribex.T_controls
                 NO = 3,
                 ABORT = 4,
                 RETRY = 5,
-                IGNORE = 6
+                IGNORE = 6,
+                Ok = OK, Cancel = CANCEL, Yes = YES, No = NO, Abort = ABORT, Retry = RETRY, Ignore = IGNORE
             }
 
 
