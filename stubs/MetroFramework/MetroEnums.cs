@@ -34,13 +34,13 @@ namespace MetroFramework
         {
             switch (style)
             {
-                case MetroColorStyle.Green: return Color.FromArgb(0, 177, 89);
-                case MetroColorStyle.Orange: return Color.FromArgb(243, 119, 53);
-                case MetroColorStyle.Red: return Color.FromArgb(209, 17, 65);
-                case MetroColorStyle.Silver: return Color.FromArgb(85, 85, 85);
+                case MetroColorStyle.Green: return Color.MediumSeaGreen;
+                case MetroColorStyle.Orange: return Color.DarkOrange;
+                case MetroColorStyle.Red: return Color.Crimson;
+                case MetroColorStyle.Silver: return Color.Gray;
                 case MetroColorStyle.White: return Color.White;
-                case MetroColorStyle.Yellow: return Color.FromArgb(255, 196, 37);
-                default: return Color.FromArgb(0, 174, 219);
+                case MetroColorStyle.Yellow: return Color.Gold;
+                default: return Color.DeepSkyBlue;
             }
         }
 
@@ -61,7 +61,7 @@ namespace MetroFramework
 namespace MetroFramework.Localization
 {
     /// <summary>The texts the controls show by themselves (a toggle's status).</summary>
-    public static class MetroLocalize
+    public static class ControlTexts
     {
         public static string On = "On";
         public static string Off = "Off";

@@ -14,7 +14,6 @@ namespace MetroFramework.Forms
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
             BackColor = MetroPaint.BackColor;
-            Padding = new Padding(20, 60, 20, 20);
         }
 
         /// <summary>Whether the user may drag the window's size.</summary>

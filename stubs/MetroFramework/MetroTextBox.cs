@@ -9,9 +9,9 @@ namespace MetroFramework.Controls
     public class MetroTextBox : TextBox
     {
         /// <summary>The small button inside the text box, at its right edge.</summary>
-        public class MetroTextButton : Button
+        public class TextBoxButton : Button
         {
-            public MetroTextButton()
+            public TextBoxButton()
             {
                 FlatStyle = FlatStyle.Flat;
                 FlatAppearance.BorderSize = 0;
@@ -25,8 +25,8 @@ namespace MetroFramework.Controls
 
         private const int WM_PAINT = 0x000F;
 
-        private readonly MetroTextButton customButton;
-        private readonly MetroTextButton clearButton;
+        private readonly TextBoxButton customButton;
+        private readonly TextBoxButton clearButton;
         private MetroTextBoxSize fontSize = MetroTextBoxSize.Small;
         private string waterMark = "";
         private Color waterMarkColor = Color.FromArgb(109, 109, 109);
@@ -37,8 +37,8 @@ namespace MetroFramework.Controls
         public MetroTextBox()
         {
             BorderStyle = BorderStyle.FixedSingle;
-            customButton = new MetroTextButton { Dock = DockStyle.Right, Width = 20, Visible = false };
-            clearButton = new MetroTextButton { Dock = DockStyle.Right, Width = 20, Visible = false, Text = "\u00D7" };
+            customButton = new TextBoxButton { Dock = DockStyle.Right, Width = 20, Visible = false };
+            clearButton = new TextBoxButton { Dock = DockStyle.Right, Width = 20, Visible = false, Text = "\u00D7" };
             clearButton.Click += (s, e) => { Clear(); Focus(); };
             Controls.Add(customButton);
             Controls.Add(clearButton);
@@ -46,7 +46,7 @@ namespace MetroFramework.Controls
             ApplyColors();
         }
 
-        public MetroTextButton CustomButton { get { return customButton; } }
+        public TextBoxButton CustomButton { get { return customButton; } }
 
         /// <summary>Shows a button that empties the box.</summary>
         public bool ShowClearButton
