@@ -5,7 +5,7 @@ namespace talribex.T_controls
     public static class FormExtensions
     {
         /// <summary>
-        /// Brings the form back in front of the user: restores it when minimized, shows it on top and
+        /// Brings the form back in front of the user: restores it when minimized, puts it on top and
         /// gives it the focus.
         /// </summary>
         public static void FocusMe(this Form form)
@@ -14,7 +14,6 @@ namespace talribex.T_controls
                 return;
             if (form.WindowState == FormWindowState.Minimized)
                 form.WindowState = FormWindowState.Normal;
-            form.Show();
             form.BringToFront();
             form.Activate();
             form.Focus();
