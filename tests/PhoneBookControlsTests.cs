@@ -1,0 +1,59 @@
+using System.Linq;
+using System.Windows.Forms;
+using MetroFramework.Controls;
+using talribex.personal.Controls;
+using Xunit;
+
+namespace OopsAssistant.Tests
+{
+    public class PhoneBookControlsTests
+    {
+        private static uint Bits(params Enum_configFlags[] flags) => (uint)flags.Sum(f => 1 << (int)f);
+
+        [Fact]
+        public void ContactFlagsAreParsedAndComposedBack()
+        {
+            using (var contact = new PhoneContactParameters())
+            {
+                uint cfg = Bits(Enum_configFlags.BUTTON_1, Enum_configFlags.BATTERY, Enum_configFlags.GEOFENCE, Enum_configFlags.MODE_CALL, Enum_configFlags.MODE_SMS);
+                contact.ParseConfiguration(cfg);
+                Assert.Equal(Enum_CallMode.CALL_AND_SMS, contact.CallMode);
+                Assert.True(contact.Button1_enabled && contact.Battery_enabled && contact.GeoFence_enabled);
+                Assert.False(contact.Fall_enabled || contact.Autotest_enabled);
+                Assert.Equal(cfg, contact.GetConfiguration());
+
+                // Without a main alarm the call mode is not written: the options stay, alone.
+                contact.ParseConfiguration(Bits(Enum_configFlags.BATTERY, Enum_configFlags.MODE_CALL));
+                Assert.Equal(Enum_CallMode.CALL, contact.CallMode);
+                Assert.Equal(Bits(Enum_configFlags.BATTERY), contact.GetConfiguration());
+                contact.ParseConfiguration(contact.GetConfiguration());
+                Assert.Equal(Enum_CallMode.ONLY_OPTIONS, contact.CallMode);
+            }
+        }
+
+        [Fact]
+        public void PasswordControlAcceptsTheDevicePasswordOnly()
+        {
+            using (var form = new Form())
+            {
+                var control = new PasswordControl { Password = "1234" };
+                form.Controls.Add(control);
+                form.Show();
+                int right = 0, wrong = 0;
+                control.RightPasswordEvent += (s, e) => right++;
+                control.WrongPasswordEvent += (s, e) => wrong++;
+                var box = control.Controls.OfType<MetroTextBox>().Single();
+                var ok = control.Controls.OfType<MetroButton>().Single();
+
+                box.Text = "4321";
+                ok.PerformClick();
+                Assert.Equal((0, 1), (right, wrong));
+
+                box.Text = "1234";
+                ok.PerformClick();
+                Assert.Equal((1, 1), (right, wrong));
+                Assert.Equal(string.Empty, box.Text);
+            }
+        }
+    }
+}
