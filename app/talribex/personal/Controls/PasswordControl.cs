@@ -31,6 +31,7 @@ namespace talribex.personal.Controls
 
         public PasswordControl()
         {
+            Size = new Size(300, 85);
             lbl_prompt = new MetroLabel { Name = "lbl_prompt", AutoSize = false, TextAlign = ContentAlignment.MiddleCenter, Bounds = new Rectangle(10, 10, 280, 25), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
             mtb_password = new MetroTextBox { Name = "mtb_password", UseSystemPasswordChar = true, UseSelectable = true, Bounds = new Rectangle(10, 45, 200, 25), Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
             mbut_ok = new MetroButton { Name = "mbut_ok", Text = "OK", UseSelectable = true, Bounds = new Rectangle(220, 45, 70, 25), Anchor = AnchorStyles.Top | AnchorStyles.Right };
@@ -39,7 +40,6 @@ namespace talribex.personal.Controls
             Controls.Add(lbl_prompt);
             Controls.Add(mtb_password);
             Controls.Add(mbut_ok);
-            Size = new Size(300, 85);
         }
 
         /// <summary>The device's password; null or empty means it has none.</summary>
