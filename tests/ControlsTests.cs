@@ -8,6 +8,7 @@ using Xunit;
 
 namespace OopsAssistant.Tests
 {
+    [Collection("Windows Forms")]
     public class ControlsTests
     {
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using MetroFramework.Controls;
@@ -6,9 +7,34 @@ using Xunit;
 
 namespace OopsAssistant.Tests
 {
+    // Windows Forms on Mono drives the display through one shared driver: the classes that show
+    // windows or run a dialog's message loop share this collection, so they never run at once.
+    [Collection("Windows Forms")]
     public class PhoneBookControlsTests
     {
         private static uint Bits(params Enum_configFlags[] flags) => (uint)flags.Sum(f => 1 << (int)f);
+
+        [Fact]
+        public void PhoneNumberIsCheckedForTheRegionAndAFixedLineMayMissSms()
+        {
+            using (var box = new PhoneTextControl { Icon = new PhoneIcon() })
+            {
+                Tuple<string, string> error = null;
+                box.PhoneNumberError += (s, e) => error = e.Data;
+                box.RegionalCode = "+39";
+
+                box.Text = "06 6982 0000";
+                box.ForceValidationWithoutWarning();
+                Assert.Null(error);
+                Assert.False(box.Icon.CanReceiveSMS);
+                Assert.Equal("fixed line", box.Icon.Description);
+
+                box.Text = "12";
+                box.ForceValidationWithoutWarning();
+                Assert.Equal(Tuple.Create("12", "Italy"), error);
+                Assert.True(box.Icon.CanReceiveSMS);
+            }
+        }
 
         [Fact]
         public void ContactFlagsAreParsedAndComposedBack()
