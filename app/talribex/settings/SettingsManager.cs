@@ -13,7 +13,9 @@ namespace talribex.settings
     /// </summary>
     public class SettingsManager
     {
-        private readonly object syncObject = new object();
+        // Shared by every instance, so a file being written by one is never read half-written by
+        // another one made for the same file.
+        private static readonly object syncObject = new object();
         private readonly Dictionary<string, object> data = new Dictionary<string, object>();
 
         /// <summary>Name of the application the file belongs to, written in the file.</summary>
@@ -64,12 +66,12 @@ namespace talribex.settings
         /// </summary>
         public bool LoadFromFile()
         {
-            if (!File.Exists(FilePath)) return false;
-            var file = JsonConvert.DeserializeObject<SettingsFile>(File.ReadAllText(FilePath));
-            if (file?.Values == null || file.AppName != AppName)
-                throw new InvalidDataException($"{FilePath} is not a settings file of {AppName}");
             lock (syncObject)
             {
+                if (!File.Exists(FilePath)) return false;
+                var file = JsonConvert.DeserializeObject<SettingsFile>(File.ReadAllText(FilePath));
+                if (file?.Values == null || file.AppName != AppName)
+                    throw new InvalidDataException($"{FilePath} is not a settings file of {AppName}");
                 foreach (var pair in file.Values) data[pair.Key] = pair.Value;
             }
             return true;
