@@ -222,13 +222,13 @@ namespace talribex.personal
                 var enableProperty = false;
                 switch (configFlags)
                 {
-                    case Enum_configFlags.BUT1:
+                    case Enum_configFlags.BUTTON_1:
                         enableProperty = phoneContactParameters[i].Button1_enabled;
                         break;
                     case Enum_configFlags.FALL:
                         enableProperty = phoneContactParameters[i].Fall_enabled;
                         break;
-                    case Enum_configFlags.MOVE:
+                    case Enum_configFlags.MOTION:
                         enableProperty = phoneContactParameters[i].Motion_enabled;
                         break;
                     case Enum_configFlags.BATTERY:
@@ -237,7 +237,7 @@ namespace talribex.personal
                     case Enum_configFlags.AUTOTEST:
                         enableProperty = phoneContactParameters[i].Autotest_enabled;
                         break;
-                    case Enum_configFlags.BUTTON2:
+                    case Enum_configFlags.BUTTON_2_CALL:
                         enableProperty = phoneContactParameters[i].Button2CallEnabled;
                         break;
                 }
@@ -248,22 +248,22 @@ namespace talribex.personal
                 if (!enableProperty || string.IsNullOrWhiteSpace(numbers[i])) continue;
                 switch (phoneContactParameters[i].CallMode)
                 {
-                    case PhoneCallMode.NONE:
+                    case Enum_CallMode.NOT_SET:
                         // This continue moves on to the next contact, not out of the switch.
                         continue;
-                    case PhoneCallMode.ONLY_CALL:
+                    case Enum_CallMode.CALL:
                         _call.Add(numbers[i]);
                         break;
-                    case PhoneCallMode.ONLY_SMS:
+                    case Enum_CallMode.SMS:
                         _sms.Add(numbers[i]);
                         break;
-                    case PhoneCallMode.BOTH:
+                    case Enum_CallMode.CALL_AND_SMS:
                         _call.Add(numbers[i]);
                         _sms.Add(numbers[i]);
                         break;
                     // Pre-alarm contacts are also called, so they appear in both the pre-alarm
                     // step and the call step.
-                    case PhoneCallMode.PREALARM_SMS_AND_CALL:
+                    case Enum_CallMode.CALL_REQUEST_AND_RECALL:
                         _prealarm.Add(numbers[i]);
                         _call.Add(numbers[i]);
                         break;
