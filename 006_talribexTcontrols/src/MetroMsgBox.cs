@@ -109,6 +109,9 @@ namespace talribex.T_controls
             }
             else
             {
+                // Closed before disposing: Mono gives the other windows back their input only
+                // when a modal loop ends by Close.
+                Close();
                 Dispose();
             }
 
