@@ -9,6 +9,7 @@ namespace talribex.personal
 
         public Collaudo_MEMS()
         {
+            InitializeComponent();
         }
 
         /// <summary> 

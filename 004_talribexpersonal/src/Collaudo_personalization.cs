@@ -13,6 +13,7 @@ namespace talribex.personal
 
         public Collaudo_personalization()
         {
+            InitializeComponent();
         }
 
         /// <summary>
