@@ -148,7 +148,7 @@ namespace talribex.personal
                     butt_wizardPrevious.Enabled = true;
                     butt_wizardNext.Visible = true;
                     metroPanel_page.Controls.Add(Pages[(int)Enum_wizardPages.PHONEBOOK]);
-                    mlbl_title.Text = WizardStrings.TITLE_PAGE2_DEVICE_ID;
+                    mlbl_title.Text = WizardStrings.TITLE_PAGE3_PHONEBOOK;
                     mlbl_instructions.Text = WizardStrings.INSTRUCTIONS_MIDDLE;
                     metroPanel_phonebook.Visible = true;
                     break;

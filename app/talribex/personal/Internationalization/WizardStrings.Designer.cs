@@ -87,6 +87,15 @@ namespace talribex.personal.Internationalization {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Phone book.
+        /// </summary>
+        public static string TITLE_PAGE3_PHONEBOOK {
+            get {
+                return ResourceManager.GetString("TITLE_PAGE3_PHONEBOOK", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Do you want to leave the configuration wizard?.
         /// </summary>
         public static string WIZARD_CANCEL_REQUEST {

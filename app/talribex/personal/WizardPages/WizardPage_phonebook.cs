@@ -65,6 +65,7 @@ namespace talribex.personal.WizardPages
             this.mtb_name.Size = new Size(300, 30);
             this.mtb_name.ValidSet = "^[0-9A-Za-z ']+$";
             this.mtb_name.WaterMark = "Name";
+            this.mtb_name.WaterMarkFont = new Font("Segoe UI", 18F, FontStyle.Italic, GraphicsUnit.Pixel);
             // 
             // metroLabel2
             // 
@@ -88,6 +89,7 @@ namespace talribex.personal.WizardPages
             this.mtb_number.Size = new Size(300, 30);
             this.mtb_number.ValidSet = "^\\+?[0-9]+$";
             this.mtb_number.WaterMark = "Phone number";
+            this.mtb_number.WaterMarkFont = new Font("Segoe UI", 18F, FontStyle.Italic, GraphicsUnit.Pixel);
             // 
             // WizardPage_phonebook
             // 
