@@ -13,16 +13,7 @@ using Xunit;
 
 namespace OopsAssistant.Tests
 {
-    /// <summary>
-    /// The screens' tests answer modal boxes with a timer that looks through the open forms, so
-    /// they run alone, after the tests that run in parallel.
-    /// </summary>
-    [CollectionDefinition("Screens", DisableParallelization = true)]
-    public class ScreensCollection
-    {
-    }
-
-    [Collection("Screens")]
+    [Collection("Windows Forms")]
     public class ScreensTests
     {
         [Fact]
