@@ -57,6 +57,25 @@ namespace OopsAssistant.Tests
             }
         }
 
+        // The column sizes come from the control's .resx (its table's LayoutSettings); the firmware
+        // check of MainForm hides and shows the motion and button 2 SMS columns by index.
+        [Fact]
+        public void OldFirmwareHidesTheMotionAndButton2SmsColumnsOfAContact()
+        {
+            using (var contact = new PhoneContactParameters())
+            {
+                var columns = contact.Controls.OfType<TableLayoutPanel>().Single().ColumnStyles;
+                contact.ShowMotionToggle(false);
+                contact.ShowButt2Call(false);
+                Assert.Equal((SizeType.Absolute, 0f, 0f), (columns[3].SizeType, columns[3].Width, columns[9].Width));
+
+                contact.ShowMotionToggle(true);
+                contact.ShowButt2Call(true);
+                Assert.True(columns[3].Width > 0);
+                Assert.Equal((columns[11].SizeType, columns[11].Width), (columns[9].SizeType, columns[9].Width));
+            }
+        }
+
         [Fact]
         public void PasswordControlAcceptsTheDevicePasswordOnly()
         {
