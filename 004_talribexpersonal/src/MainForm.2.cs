@@ -1,4 +1,4 @@
-using talribex.personal.Controls.Oops;
+using static talribex.personal.Controls.Oops;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -99,7 +99,7 @@ namespace talribex.personal
         private void deviceUpdateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             talribex.logger.Log.Info(string.Format("Device firmware update requested by user"));
-            CheckFwUpdate();
+            CheckFwUpdate(false, false);
         }
 
         #endregion
@@ -713,7 +713,7 @@ namespace talribex.personal
         /// Metodo di gestione dei dati ricevuti durante la connessione allo strumento
         /// </summary>
         /// <param name="answer"></param>
-        private void DecodeAndStoreParameter(Protocol.Answer answer)
+        private void DecodeAndStoreParameter(hardware.Protocol.Answer answer)
         {
             // Every answer from the instrument is passed unchanged to the memory store, which owns
             // both decoding it and storing it.

@@ -19,7 +19,7 @@ namespace talribex.personal
             ApplicationMemory.IMAGE_DEVICE_CONNECTED = GFX_res.Device_connected;
             ApplicationMemory.IMAGE_DEVICE_DISCONNECTED = GFX_res.Device_disconnected;
 
-            ApplicationMemory.PRODUCTOR_CUSTOMIZATION = Customization.E;
+            ApplicationMemory.PRODUCTOR_CUSTOMIZATION = Customization.TALRIBEX;
 
             // This is used as a folder name under the common application data folder for log
             // files, so changing it moves where logs are written.
