@@ -540,6 +540,7 @@ namespace talribex.personal
             // 
             // pict_logo
             // 
+            this.pict_logo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.pict_logo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pict_logo.TabStop = false;
             this.pict_logo.Location = new System.Drawing.Point(760, 8);
@@ -548,6 +549,7 @@ namespace talribex.personal
             // 
             // butt_commit
             // 
+            this.butt_commit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.butt_commit.UseSelectable = true;
             this.butt_commit.Location = new System.Drawing.Point(936, 58);
             this.butt_commit.Name = "butt_commit";
@@ -568,6 +570,7 @@ namespace talribex.personal
             this.mTabBlock.Controls.Add(this.mTab_appService);
             this.mTabBlock.Controls.Add(this.mTab_collaudo);
             this.mTabBlock.Controls.Add(this.mTab_accettazione);
+            this.mTabBlock.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.mTabBlock.Location = new System.Drawing.Point(5, 90);
             this.mTabBlock.Name = "mTabBlock";
             this.mTabBlock.SelectedIndex = 0;
