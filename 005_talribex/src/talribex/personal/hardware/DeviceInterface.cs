@@ -11,7 +11,8 @@ namespace talribex.personal.hardware {
     using System.Windows.Forms;
     using talribex.logger;
     using ZalvoTix;
-    using static talribex.personal.hardware.Protocol;
+    using talribex.personal.hardware.Protocol;
+    using talribex.T_tools;
 
     /// <summary>This class abstracts the communication with the HelpyHuman device,
     /// it keeps a serial port opene to the device and
@@ -21,11 +22,11 @@ namespace talribex.personal.hardware {
 
         private static readonly object portLock = new object();
         private static Control form;
-        private readonly ComponentProvider _componentProvider;
+        private readonly USB _componentProvider;
         private uint actualVersion;
         private System.Timers.Timer answerTimeout;
         private short counter;
-        private ReferenceScope genericDevice;
+        private Logic genericDevice;
         private readonly int imeiOverride;
         private bool imeiRequested;
         private bool disposedValue;
@@ -41,7 +42,7 @@ namespace talribex.personal.hardware {
         /// it means that the logical device has been removed, this the easiest case, after
         /// this event the connection manager will ask if you
         /// want to reconnect the device again.</summary>
-        public event EventHandler<string> DisconnectedDeviceEventLogical;
+        public event GenericDataHandler<string> DisconnectedDeviceEventLogical;
 
         /// <summary>This event is triggered when a USB disconnection event is detected by the operating
         /// system
@@ -68,16 +69,16 @@ namespace talribex.personal.hardware {
         public event EventHandler AskUserToDisconnectAtStartupEvent;
 
         /// <summary>This event is fired, every time an answer is received by the remote device.</summary>
-        public event EventHandler<Answer> AnswerReceivedEvent;
+        public event GenericDataHandler<Answer> AnswerReceivedEvent;
 
         /// <summary>This event is fired, when an unsupported command is sent to the queue and rejected.</summary>
-        public event EventHandler<Answer> CommandUnsupportedEvent;
+        public event GenericDataHandler<Answer> CommandUnsupportedEvent;
 
         /// <summary>This event is fired, when an unsupported error is received from the remote unit.</summary>
-        public event EventHandler<Answer> InvalidParamSizeEvent;
+        public event GenericDataHandler<Answer> InvalidParamSizeEvent;
 
         /// <summary>This event is fired, when a NAK packet is received from the remote unit.</summary>
-        public event EventHandler<Answer> UpdateParamFailEvent;
+        public event GenericDataHandler<Answer> UpdateParamFailEvent;
 
         /// <summary>This event is fired, when data is received and bot packet after was not ok, the
         /// received NAK packet is not recognized either.</summary>
@@ -109,7 +110,7 @@ namespace talribex.personal.hardware {
 
         /// <summary>This is a procedure that allow you to force manually a check for connection</summary>
         public void ForceUSBCheckConnection() {
-            _componentProvider.FreeDatabase(true);
+            _componentProvider.SendVariation(true);
         }
 
         #endregion Public Methods
@@ -160,7 +161,7 @@ namespace talribex.personal.hardware {
             // The lock serializes closing across all instances because portLock is static.
             lock (portLock) {
                 try {
-                    genericDevice?.SearchFile();
+                    genericDevice?.ClearAllRequests();
                     if (operationalPort != null) {
                         if (operationalPort.IsOpen) {
                             talribex.logger.Log.Info(SymbolTree.FreeDatabase(1654));
@@ -205,20 +206,20 @@ namespace talribex.personal.hardware {
         /// <param name="lParam">The l parameter.</param>
         /// <param name="handled">if set to <c>true</c> [handled].</param>
         public void ProcessWindowsMessage(int msg, IntPtr wParam, IntPtr lParam, ref bool handled) {
-            _componentProvider.FreeDatabase(msg, wParam, lParam, ref handled);
+            _componentProvider.ProcessWindowsMessage(msg, wParam, lParam, ref handled);
         }
 
         public void Start() {
             talribex.logger.Log.Info(SymbolTree.FreeDatabase(1801));
             // The provider work is started on a thread pool task so Start returns at once.
-            Task.Factory.StartNew(_componentProvider.fn);
+            Task.Factory.StartNew(_componentProvider.CheckConnection);
         }
 
         private void OnUSBStatusChanged(object sender, (EnumUSBStatus, bool) status) {
             talribex.logger.Log.Info(string.Format(SymbolTree.FreeDatabase(1844), status));
             switch (status.Item1) {
                 case EnumUSBStatus.SERIAL:
-                    string portName = _componentProvider.fo();
+                    string portName = _componentProvider.GetComPort();
                     // With no port name there is nothing to open, so the status change is ignored.
                     if (portName == null) {
                         return;
@@ -285,7 +286,7 @@ namespace talribex.personal.hardware {
                 operationalPort.DataReceived -= OnSerialDataReceived;
             }
 
-            DisconnectedDeviceEventLogical?.Invoke(this, reason);
+            DisconnectedDeviceEventLogical?.Invoke(this, new GenericDataArgs<string>(reason));
             // Polling stops before the port is closed so the timer does not queue requests for a
             // closed link.
             answerTimeout?.Stop();
@@ -324,7 +325,7 @@ namespace talribex.personal.hardware {
 
         /// <summary>This procedure is meant to close the connection to the serial link explicitly.</summary>
         public void StopSynch() {
-            genericDevice.SearchFile();
+            genericDevice.ClearAllRequests();
             ClosePort();
         }
 
@@ -356,7 +357,7 @@ namespace talribex.personal.hardware {
         }
 
         private void OnAnswerReceived(object sender, Answer answer) {
-            AnswerReceivedEvent?.Invoke(this, answer);
+            AnswerReceivedEvent?.Invoke(this, new GenericDataArgs<Answer>(answer));
         }
 
         private void OnCorruptedData(object sender, EventArgs e) {
@@ -365,16 +366,16 @@ namespace talribex.personal.hardware {
         }
 
         private void OnCommandUnsupported(object sender, Answer answer) {
-            CommandUnsupportedEvent?.Invoke(this, answer);
+            CommandUnsupportedEvent?.Invoke(this, new GenericDataArgs<Answer>(answer));
         }
 
         private void OnInvalidParamSize(object sender, Answer answer) {
-            InvalidParamSizeEvent?.Invoke(this, answer);
+            InvalidParamSizeEvent?.Invoke(this, new GenericDataArgs<Answer>(answer));
         }
 
         private void OnUpdateParamFail(object sender, Answer answer) {
             // activate event to handle this
-            UpdateParamFailEvent?.Invoke(this, answer);
+            UpdateParamFailEvent?.Invoke(this, new GenericDataArgs<Answer>(answer));
         }
 
         private void OnAnswerNotReceived(object sender, EventArgs e) {
@@ -407,7 +408,7 @@ namespace talribex.personal.hardware {
 
         /// <summary>Emulates a USB connection event, opening the serial port of the device.</summary>
         public void ConnectRequestEmulateUSBEvent() {
-            string serialPort = _componentProvider.fo();
+            string serialPort = _componentProvider.GetComPort();
             if (string.IsNullOrEmpty(serialPort)) {
                 return;
             }
@@ -425,11 +426,11 @@ namespace talribex.personal.hardware {
             operationalPort?.DiscardInBuffer();
             operationalPort?.DiscardOutBuffer();
 
-            genericDevice.SearchFile();
+            genericDevice.ClearAllRequests();
             // Only one request is allowed while the version is unknown; AskMainThings raises this
             // after the version is known.
             genericDevice.MaxUncountedRequests = 1;
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_FW_VERSION, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_FW_VERSION, Enum_parameterCode._NOT_SET);
         }
 
         public void AskMainThings(uint actualVersion) {
@@ -449,15 +450,15 @@ namespace talribex.personal.hardware {
             talribex.logger.Log.Info(SymbolTree.FreeDatabase(2926));
 
             // ask if a new telephone number can be registered
-            genericDevice.DetachServer(Enum_commandCode.CODE_REQUEST_LOCK_SIM_ABILITATION_FLAG, Enum_parameterCode._NOT_SET);
+            genericDevice.AddParameterRequest(Enum_commandCode.CODE_REQUEST_LOCK_SIM_ABILITATION_FLAG, Enum_parameterCode._NOT_SET);
 
             // verifies the serial number of the device in order to correctly recognize it
-            genericDevice.DetachServer(Enum_commandCode.QUERY_IMEI, Enum_parameterCode._NOT_SET);
+            genericDevice.AddParameterRequest(Enum_commandCode.QUERY_IMEI, Enum_parameterCode._NOT_SET);
 
             // The fleet code is only asked for firmware from 1238 up to, but not including, 2000;
             // versions of 2000 and above skip it.
             if (actualVersion >= 1238 && actualVersion < 2000) {
-                genericDevice.DetachServer(Enum_commandCode.CODE_REQUEST_FLEET_CODE, Enum_parameterCode._NOT_SET);
+                genericDevice.AddParameterRequest(Enum_commandCode.CODE_REQUEST_FLEET_CODE, Enum_parameterCode._NOT_SET);
             }
         }
 
@@ -470,33 +471,33 @@ namespace talribex.personal.hardware {
             // query something about the device
             // ask whatever is in the list of values...
             if (!imeiRequested) {
-                genericDevice.BuildDialog(Enum_commandCode.QUERY_IMEI, Enum_parameterCode._NOT_SET);
+                genericDevice.AddUncountedRequest(Enum_commandCode.QUERY_IMEI, Enum_parameterCode._NOT_SET);
                 if (actualVersion >= 1238 && actualVersion < 2000) {
-                    genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_FLEET_CODE, Enum_parameterCode._NOT_SET);
+                    genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_FLEET_CODE, Enum_parameterCode._NOT_SET);
                 }
 
-                imeiRequested = false;
+                imeiRequested = true;
             }
 
-            genericDevice.BuildDialog(Enum_commandCode.QUERY_STATUS, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.QUERY_STATUS, Enum_parameterCode._NOT_SET);
 
             // ask for the antirobbery and the things related to chronos...
-            genericDevice.BuildDialog(Enum_commandCode.REQUEST_ANTIROBBERY_PARAMETERS, Enum_parameterCode._NOT_SET);
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_BELT_PRESENCE, Enum_parameterCode._NOT_SET);
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_ANTIROBBERY_SAMPLE, Enum_parameterCode._NOT_SET);
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_CHRONOS_INFO, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.REQUEST_ANTIROBBERY_PARAMETERS, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_BELT_PRESENCE, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_ANTIROBBERY_SAMPLE, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_CHRONOS_INFO, Enum_parameterCode._NOT_SET);
 
             // check the remote server status
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_COMMUNICATION_INFO, Enum_parameterCode._NOT_SET);
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_LED_BRIGHTNESS, Enum_parameterCode._NOT_SET);
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_DOLL_PRESENCE, Enum_parameterCode._NOT_SET);
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_BRACELET_PRESENCE, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_COMMUNICATION_INFO, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_LED_BRIGHTNESS, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_DOLL_PRESENCE, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_BRACELET_PRESENCE, Enum_parameterCode._NOT_SET);
         }
 
         private void AskPresence() {
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_BELT_PRESENCE, Enum_parameterCode._NOT_SET);
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_DOLL_PRESENCE, Enum_parameterCode._NOT_SET);
-            genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_BRACELET_PRESENCE, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_BELT_PRESENCE, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_DOLL_PRESENCE, Enum_parameterCode._NOT_SET);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_BRACELET_PRESENCE, Enum_parameterCode._NOT_SET);
         }
 
         private void AskParameters() {
@@ -597,7 +598,7 @@ namespace talribex.personal.hardware {
             AskParameter(4300, 0, Enum_parameterCode.PARAM_CCODECRX_RCV_Gain);
             // Called after the whole batch has been queued; CommitVariations and the event
             // commands follow the same pattern.
-            genericDevice.DetachServer();
+            genericDevice.EndOfConsecutiveRequests();
         }
 
         private void AskParameter(int minVersion, int maxVersion, Enum_parameterCode parameterCode) {
@@ -607,7 +608,7 @@ namespace talribex.personal.hardware {
             if (actualVersion <= maxVersion || maxVersion == 0) {
                 if (actualVersion >= minVersion) {
                     talribex.logger.Log.Info(string.Format(SymbolTree.FreeDatabase(3034), parameterCode));
-                    genericDevice.DetachServer(Enum_commandCode.QUERY_PARAMETER_VALUE, parameterCode);
+                    genericDevice.AddParameterRequest(Enum_commandCode.QUERY_PARAMETER_VALUE, parameterCode);
                     return;
                 }
             }
@@ -616,7 +617,7 @@ namespace talribex.personal.hardware {
             // AnswerReceivedEvent, with a synthetic answer, so listeners get one answer for every
             // parameter in the list whether or not it went to the device.
             talribex.logger.Log.Info(string.Format(SymbolTree.FreeDatabase(3085), parameterCode));
-            AnswerReceivedEvent?.Invoke(this, new Answer(parameterCode, true, genericDevice.av, true));
+            AnswerReceivedEvent?.Invoke(this, new GenericDataArgs<Answer>(new Answer(parameterCode, true, genericDevice.DeviceVersion, true)));
         }
 
         /// <summary>Sends the changed parameters to the device and reads them back.</summary>
@@ -629,11 +630,11 @@ namespace talribex.personal.hardware {
             foreach (KeyValuePair<Enum_parameterCode, object> pair in variations) {
                 // Every update is followed by a read of the same parameter, so the answers show
                 // the value the device actually stored.
-                genericDevice.DetachServer(Enum_commandCode.CODE_UPDATE_PARAMETER_VALUE, pair.Key, pair.Value);
-                genericDevice.DetachServer(Enum_commandCode.QUERY_PARAMETER_VALUE, pair.Key);
+                genericDevice.AddParameterRequest(Enum_commandCode.CODE_UPDATE_PARAMETER_VALUE, pair.Key, pair.Value);
+                genericDevice.AddParameterRequest(Enum_commandCode.QUERY_PARAMETER_VALUE, pair.Key);
             }
 
-            genericDevice.DetachServer();
+            genericDevice.EndOfConsecutiveRequests();
         }
 
         /// <summary>This command lock the device to that SIM card, the lock is applied ON THE REMOTE DEVICE.</summary>
@@ -646,62 +647,62 @@ namespace talribex.personal.hardware {
             // Locking sends a dedicated command; unlocking instead writes an empty ICCID. Both
             // then read the ICCID back to show the resulting state.
             if (lockedMode) {
-                genericDevice.BuildDialog(Enum_commandCode.CODE_REQUEST_LOCK_SIM_COMMAND, Enum_parameterCode._NOT_SET, null);
+                genericDevice.AddUncountedRequest(Enum_commandCode.CODE_REQUEST_LOCK_SIM_COMMAND, Enum_parameterCode._NOT_SET, null);
             }
             else {
-                genericDevice.BuildDialog(Enum_commandCode.CODE_UPDATE_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID, string.Empty);
+                genericDevice.AddUncountedRequest(Enum_commandCode.CODE_UPDATE_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID, string.Empty);
             }
 
-            genericDevice.BuildDialog(Enum_commandCode.QUERY_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID);
+            genericDevice.AddUncountedRequest(Enum_commandCode.QUERY_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID);
         }
 
         /// <summary>Change the ICCID for unlock.</summary>
         /// <param name="iccidCode">The new SIM card ICCID</param>
         public void SIMLockCommand(string iccidCode) {
             talribex.logger.Log.Info(SymbolTree.FreeDatabase(3336));
-            genericDevice.BuildDialog(Enum_commandCode.CODE_UPDATE_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID, iccidCode);
-            genericDevice.BuildDialog(Enum_commandCode.QUERY_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID);
+            genericDevice.AddUncountedRequest(Enum_commandCode.CODE_UPDATE_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID, iccidCode);
+            genericDevice.AddUncountedRequest(Enum_commandCode.QUERY_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID);
         }
 
         public void SIMLockCheck() {
             talribex.logger.Log.Info(SymbolTree.FreeDatabase(3427));
-            genericDevice.BuildDialog(Enum_commandCode.QUERY_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID);
+            genericDevice.AddUncountedRequest(Enum_commandCode.QUERY_PARAMETER_VALUE, Enum_parameterCode.PARAM_SIM_ICCID);
         }
 
         public void SendDFUCommand() {
             // Polling and pending protocol state are stopped before the bootloader command, since
             // the device leaves serial mode after it.
             answerTimeout.Stop();
-            genericDevice.SearchFile();
+            genericDevice.ClearAllRequests();
             talribex.logger.Log.Info(SymbolTree.FreeDatabase(3496));
-            genericDevice.DetachServer(Enum_commandCode.CODE_REQUEST_ENTER_BOOTLOADER_MODE, Enum_parameterCode._NOT_SET, null);
+            genericDevice.AddParameterRequest(Enum_commandCode.CODE_REQUEST_ENTER_BOOTLOADER_MODE, Enum_parameterCode._NOT_SET, null);
         }
 
         public void ReadEvents() {
-            genericDevice.DetachServer(Enum_commandCode.CODE_REQUEST_EVENTS_PAGE_COUNTER, Enum_parameterCode._NOT_SET);
-            genericDevice.DetachServer(Enum_commandCode.QUERY_EVENTS_PAGE, Enum_parameterCode._NOT_SET);
-            genericDevice.DetachServer();
+            genericDevice.AddParameterRequest(Enum_commandCode.CODE_REQUEST_EVENTS_PAGE_COUNTER, Enum_parameterCode._NOT_SET);
+            genericDevice.AddParameterRequest(Enum_commandCode.QUERY_EVENTS_PAGE, Enum_parameterCode._NOT_SET);
+            genericDevice.EndOfConsecutiveRequests();
         }
 
         public void ClearEvents() {
-            genericDevice.DetachServer(Enum_commandCode.CODE_RESET_EVENTS_PAGE_COUNTER, Enum_parameterCode._NOT_SET);
-            genericDevice.DetachServer();
+            genericDevice.AddParameterRequest(Enum_commandCode.CODE_RESET_EVENTS_PAGE_COUNTER, Enum_parameterCode._NOT_SET);
+            genericDevice.EndOfConsecutiveRequests();
         }
 
         public void ResumeEventsLog() {
-            genericDevice.DetachServer(Enum_commandCode.CODE_EVENT_LOG_ENABLE, Enum_parameterCode._NOT_SET);
-            genericDevice.DetachServer();
+            genericDevice.AddParameterRequest(Enum_commandCode.CODE_EVENT_LOG_ENABLE, Enum_parameterCode._NOT_SET);
+            genericDevice.EndOfConsecutiveRequests();
         }
 
         public void PauseEventsLog() {
-            genericDevice.DetachServer(Enum_commandCode.CODE_EVENT_LOG_DISABLE, Enum_parameterCode._NOT_SET);
-            genericDevice.DetachServer();
+            genericDevice.AddParameterRequest(Enum_commandCode.CODE_EVENT_LOG_DISABLE, Enum_parameterCode._NOT_SET);
+            genericDevice.EndOfConsecutiveRequests();
         }
 
         public void MEMSCalibration() {
             talribex.logger.Log.Info(SymbolTree.FreeDatabase(3535));
-            genericDevice.DetachServer(Enum_commandCode.CODE_REQUEST_CALIBRATE_MEMS, Enum_parameterCode._NOT_SET);
-            genericDevice.DetachServer();
+            genericDevice.AddParameterRequest(Enum_commandCode.CODE_REQUEST_CALIBRATE_MEMS, Enum_parameterCode._NOT_SET);
+            genericDevice.EndOfConsecutiveRequests();
         }
 
         public void RequestImei() {
@@ -728,10 +729,10 @@ namespace talribex.personal.hardware {
             if (int.TryParse(fwVersion, out int v)) {
                 switch (v) {
                     case var _ when v >= 4000:
-                        genericDevice.DetachServer(HelpyOopsVersion.USB);
+                        genericDevice.DeviceVersion = HelpyOopsVersion.USB;
                         break;
                     case var _ when v < 2000:
-                        genericDevice.DetachServer(HelpyOopsVersion.Farfalla);
+                        genericDevice.DeviceVersion = HelpyOopsVersion.Farfalla;
                         break;
                 }
             }
@@ -746,7 +747,7 @@ namespace talribex.personal.hardware {
             operationalPort.Read(newdata, 0, count);
             foreach (byte b in newdata) {
                 // Bytes are handed to the protocol one at a time, in the order read.
-                genericDevice.DetachServer(b);
+                genericDevice.Port_device_DataReceived(b);
             }
         }
 

@@ -46,6 +46,7 @@ namespace talribex.personal.hardware
 
         private System.Timers.Timer _receiveTimer;
         internal int MaxUncountedRequests { get; set; }
+        internal HelpyOopsVersion DeviceVersion { get; set; }
         public event GenericDataHandler<byte[]> DataToSendEvent;
         public event GenericDataHandler<Answer> AnswerDecodedEvent;
         public event GenericDataHandler<Answer> CommandUnsupportedEvent;
@@ -290,9 +291,10 @@ namespace talribex.personal.hardware
                         case Enum_answer.ANSWER_UnsupportedRequest:
                             Log.Error("Not supported command - " + answer.ResType.ToString());
                             CommandUnsupportedEvent?.Invoke(this, new GenericDataArgs<Answer>(answer));
-                            // No TryToSend follows here, so the queue stays paused until another
-                            // request is added or a resend or clear is triggered.
+                            // The request is dropped and the next one is sent.
+                            _attempts = 0;
                             _actualRequest = null;
+                            TryToSend();
                             break;
 
                         case Enum_answer.ANSWER_UpdateParamFail:
@@ -309,6 +311,7 @@ namespace talribex.personal.hardware
                         case Enum_answer.ANSWER_InvalidParamSize:
                             InvalidParamSizeEvent?.Invoke(this, new GenericDataArgs<Answer>(answer));
                             Log.Error(String.Format("Data received error - {0}", answer.ResType));
+                            _attempts = 0;
                             _actualRequest = null;
                             Log.Error(String.Format("Received error on {0}: {1}", answer.ResType, answer.DataObj));
                             TryToSend();
@@ -317,6 +320,7 @@ namespace talribex.personal.hardware
                         case Enum_answer.ANSWER_InvalidRequest:
                         case Enum_answer.ANSWER_InvalidParamRequest:
                             Log.Error(String.Format("Data received error - {0}", answer.ResType));
+                            _attempts = 0;
                             _actualRequest = null;
 
                             Log.Error(String.Format("Received error on {0}: {1}", answer.ResType, answer.DataObj));

@@ -84,6 +84,8 @@ namespace talribex.personal.hardware
         private static bool AvailablePort(string portName)
         {
             bool available = false;
+            // Outside Windows the port is a device file, which can be opened while it exists.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) return System.IO.File.Exists(portName);
 
             // Share mode 0 makes the open fail while anyone else has the port open. The handle is
             // closed straight away.
