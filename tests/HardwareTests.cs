@@ -1,0 +1,211 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using talribex.personal.hardware;
+using talribex.personal.hardware.Protocol;
+using talribex.T_tools;
+using Xunit;
+
+namespace OopsAssistant.Tests
+{
+    /// <summary>
+    /// Starts the simulated device (stubs/device/device.sh) and a DeviceInterface on a form's
+    /// thread, wired as MainForm wires it, and waits until it has connected and read the device.
+    /// </summary>
+    public sealed class DeviceFixture : IDisposable
+    {
+        internal const int PARAMETERS_ASKED = 86;
+        internal static readonly string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "..", "..", ".."));
+        internal static readonly string State = Path.Combine(Path.GetTempPath(), "oops-device");
+
+        private readonly Thread uiThread;
+        internal Form Form;
+        internal DeviceInterface Device;
+        internal readonly List<Answer> Answers = new List<Answer>();
+        internal int CorruptedFrames;
+        internal readonly List<Answer> Unsupported = new List<Answer>();
+
+        public DeviceFixture()
+        {
+            Script("start");
+            var ready = new ManualResetEventSlim();
+            uiThread = new Thread(() => {
+                Form = new Form();
+                T_StringAndArrayTools.EncodingMode = Encoding.UTF8;
+                Device = new DeviceInterface(Form.Handle, -1, null, Form);
+                Device.ConnectedCOMDeviceEvent += (s, e) => Form.BeginInvoke((Action)Device.StartSynch);
+                Device.AnswerReceivedEvent += (s, e) => {
+                    lock (Answers) Answers.Add(e.Data);
+                    if (e.Data.Code == Enum_commandCode.COMMAND_GET_FWVERSION)
+                        Form.BeginInvoke((Action)(() => Device.AskMainThings(Convert.ToUInt32((string)e.Data.DataObj))));
+                };
+                Device.ReceivedCorruptedDataEvent += (s, e) => Interlocked.Increment(ref CorruptedFrames);
+                Device.CommandUnsupportedEvent += (s, e) => { lock (Unsupported) Unsupported.Add(e.Data); };
+                Device.Start();
+                ready.Set();
+                Application.Run();
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.IsBackground = true;
+            uiThread.Start();
+            ready.Wait();
+            Wait(() => Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= PARAMETERS_ASKED, 60);
+        }
+
+        internal int Count(Func<Answer, bool> which)
+        {
+            lock (Answers) return Answers.Count(which);
+        }
+
+        internal List<Answer> Since(int index)
+        {
+            lock (Answers) return Answers.Skip(index).ToList();
+        }
+
+        internal static void Wait(Func<bool> condition, int seconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "the device did not answer in time");
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>The simulated device's memory: parameter name to its bytes.</summary>
+        internal static Dictionary<string, byte[]> DeviceMemory()
+        {
+            return File.ReadAllLines(Path.Combine(State, "memory")).Select(l => l.Split(' '))
+                .ToDictionary(f => f[0], f => Enumerable.Range(0, f[1].Length / 2).Select(i => Convert.ToByte(f[1].Substring(2 * i, 2), 16)).ToArray());
+        }
+
+        /// <summary>Makes the device spoil its next answer to a command ("corrupt X" or "refuse X").</summary>
+        internal static void Fault(string fault)
+        {
+            File.WriteAllText(Path.Combine(State, "faults.new"), fault + "\n");
+            File.Copy(Path.Combine(State, "faults.new"), Path.Combine(State, "faults"), true);
+        }
+
+        private static void Script(string arguments)
+        {
+            using (var script = Process.Start(new ProcessStartInfo("sh", Path.Combine(Root, "stubs", "device", "device.sh") + " " + arguments) { UseShellExecute = false }))
+            {
+                script.WaitForExit();
+                Assert.Equal(0, script.ExitCode);
+            }
+        }
+
+        public void Dispose()
+        {
+            Form.Invoke((Action)(() => { Device.Dispose(); Application.ExitThread(); }));
+            uiThread.Join(5000);
+            Script("stop");
+        }
+    }
+
+    [CollectionDefinition("device")]
+    public class DeviceCollection : ICollectionFixture<DeviceFixture>
+    {
+    }
+
+    [Collection("device")]
+    public class HardwareTests
+    {
+        private readonly DeviceFixture fixture;
+
+        public HardwareTests(DeviceFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        /// <summary>The value the device keeps, read the way the answer's value is typed.</summary>
+        private static object Stored(object like, byte[] raw)
+        {
+            switch (like)
+            {
+                case string _: return Encoding.UTF8.GetString(raw).TrimEnd('\0');
+                case ushort _: return BitConverter.ToUInt16(raw, 0);
+                case short _: return BitConverter.ToInt16(raw, 0);
+                case uint _: return BitConverter.ToUInt32(raw, 0);
+                case byte[] _: return raw;
+                default: return raw[0];
+            }
+        }
+
+        [Fact]
+        public void ReloadReadsTheFirmwareVersionAndEveryParameter()
+        {
+            var start = fixture.Count(a => true);
+            fixture.Form.Invoke((Action)fixture.Device.AskDeviceVersion);
+            DeviceFixture.Wait(() => fixture.Since(start).Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= DeviceFixture.PARAMETERS_ASKED, 60);
+
+            var answers = fixture.Since(start);
+            Assert.Equal("1300", answers.First(a => a.Code == Enum_commandCode.COMMAND_GET_FWVERSION).DataObj);
+            var read = answers.Where(a => a.Code == Enum_commandCode.COMMAND_GET && !a.NotSupported).ToList();
+            var memory = DeviceFixture.DeviceMemory();
+            foreach (var answer in read)
+            {
+                Assert.Equal(Stored(answer.DataObj, memory[answer.ParameterCode.ToString()]), answer.DataObj);
+            }
+            // firmware 1300 has every parameter but those of firmware 4299 and up
+            Assert.Equal(DeviceFixture.PARAMETERS_ASKED - 8, read.Count);
+            Assert.Contains(read, a => a.ParameterCode == Enum_parameterCode.PARAM_GEOFENCE_AREAS && ((byte[])a.DataObj).Length == 160);
+        }
+
+        [Fact]
+        public void CommittedParametersAreStoredAndReadBack()
+        {
+            var start = fixture.Count(a => true);
+            var variations = new Dictionary<Enum_parameterCode, object> {
+                { Enum_parameterCode.PARAM_TELEPHONE_ID_STRING, "Nonna Pina" },
+                { Enum_parameterCode.PARAM_RING_VOLUME, 7 },
+                { Enum_parameterCode.PARAM_AUTOMATIC_ANSWER, true },
+                { Enum_parameterCode.PARAM_TIME_ZONE, (sbyte)-5 },
+                { Enum_parameterCode.PARAM_TELEPHONE_ACTIVATIONS_3, 0x30005u },
+            };
+            fixture.Form.Invoke((Action)(() => fixture.Device.CommitVariations(variations)));
+            DeviceFixture.Wait(() => fixture.Since(start).Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= variations.Count, 20);
+
+            var read = fixture.Since(start).Where(a => a.Code == Enum_commandCode.COMMAND_GET).ToDictionary(a => a.ParameterCode, a => a.DataObj);
+            Assert.Equal("Nonna Pina", read[Enum_parameterCode.PARAM_TELEPHONE_ID_STRING]);
+            Assert.Equal((byte)7, read[Enum_parameterCode.PARAM_RING_VOLUME]);
+            Assert.Equal((byte)1, read[Enum_parameterCode.PARAM_AUTOMATIC_ANSWER]);
+            Assert.Equal(unchecked((byte)-5), read[Enum_parameterCode.PARAM_TIME_ZONE]);
+            Assert.Equal(0x30005u, read[Enum_parameterCode.PARAM_TELEPHONE_ACTIVATIONS_3]);
+            Assert.Equal(Encoding.UTF8.GetBytes("Nonna Pina").Concat(new byte[10]), DeviceFixture.DeviceMemory()["PARAM_TELEPHONE_ID_STRING"]);
+        }
+
+        [Fact]
+        public void AnswerWithAWrongChecksumIsAskedAgain()
+        {
+            var start = fixture.Count(a => true);
+            var corrupted = fixture.CorruptedFrames;
+            DeviceFixture.Fault("corrupt CODE_TypeSetParam");
+            fixture.Form.Invoke((Action)(() => fixture.Device.CommitVariations(new Dictionary<Enum_parameterCode, object> { { Enum_parameterCode.PARAM_SMS_PASSWORD, "4321" } })));
+            DeviceFixture.Wait(() => fixture.Since(start).Any(a => a.Code == Enum_commandCode.COMMAND_GET), 20);
+
+            Assert.Equal(corrupted + 1, fixture.CorruptedFrames);
+            Assert.Equal("4321", fixture.Since(start).First(a => a.Code == Enum_commandCode.COMMAND_GET).DataObj);
+        }
+
+        [Fact]
+        public void RefusedRequestIsDroppedAndTheQueueGoesOn()
+        {
+            var start = fixture.Count(a => true);
+            int unsupported;
+            lock (fixture.Unsupported) unsupported = fixture.Unsupported.Count;
+            var before = Encoding.UTF8.GetString(DeviceFixture.DeviceMemory()["PARAM_GPRS_APN"]).TrimEnd('\0');
+            DeviceFixture.Fault("refuse CODE_TypeSetParam");
+            fixture.Form.Invoke((Action)(() => fixture.Device.CommitVariations(new Dictionary<Enum_parameterCode, object> { { Enum_parameterCode.PARAM_GPRS_APN, before + "x" } })));
+            DeviceFixture.Wait(() => fixture.Since(start).Any(a => a.Code == Enum_commandCode.COMMAND_GET), 20);
+
+            lock (fixture.Unsupported) Assert.Equal(Enum_commandCode.CODE_UPDATE_PARAMETER_VALUE, fixture.Unsupported.Skip(unsupported).Single().Code);
+            Assert.Equal(before, fixture.Since(start).First(a => a.Code == Enum_commandCode.COMMAND_GET).DataObj);
+        }
+    }
+}
