@@ -1720,7 +1720,7 @@ namespace talribex.personal
             // param_answerOnAlarm
             // 
             this.param_answerOnAlarm.Description = "Answer calls during alarm";
-            this.param_answerOnAlarm.ComboStringsString = "No|Yes";
+            this.param_answerOnAlarm.ComboStringsString = "Never|Always|Only phone book numbers";
             this.param_answerOnAlarm.Name = "param_answerOnAlarm";
             this.param_answerOnAlarm.Size = new System.Drawing.Size(510, 30);
             this.param_answerOnAlarm.TabIndex = 7;
@@ -1780,7 +1780,8 @@ namespace talribex.personal
             // 
             // param_deviceID
             // 
-            this.param_deviceID.Prompt = "[DEVICE] ID";
+            this.param_deviceID.Prompt = "Name of the [DEVICE]";
+            this.param_deviceID.Description = "Device name";
             this.param_deviceID.Name = "param_deviceID";
             this.param_deviceID.Size = new System.Drawing.Size(510, 30);
             this.param_deviceID.TabIndex = 0;
@@ -1788,7 +1789,7 @@ namespace talribex.personal
             // 
             // param_password
             // 
-            this.param_password.Prompt = "Password";
+            this.param_password.Description = "Password";
             this.param_password.Name = "param_password";
             this.param_password.Size = new System.Drawing.Size(510, 30);
             this.param_password.TabIndex = 1;
@@ -1838,6 +1839,13 @@ namespace talribex.personal
             // param_gps_enabled
             // 
             this.param_gps_enabled.Description_1 = "GPS";
+            this.param_gps_enabled.Description_2 = "Function 2";
+            this.param_gps_enabled.Description_3 = "Function 3";
+            this.param_gps_enabled.Description_4 = "Function 4";
+            this.param_gps_enabled.Description_5 = "Function 5";
+            this.param_gps_enabled.Description_6 = "Function 6";
+            this.param_gps_enabled.Description_7 = "Function 7";
+            this.param_gps_enabled.Description_8 = "Function 8";
             this.param_gps_enabled.Name = "param_gps_enabled";
             this.param_gps_enabled.Size = new System.Drawing.Size(510, 150);
             this.param_gps_enabled.TabIndex = 7;
@@ -1991,7 +1999,7 @@ namespace talribex.personal
             // param_motionAlgotithm
             // 
             this.param_motionAlgotithm.Description = "Detection mode";
-            this.param_motionAlgotithm.ComboStringsString = "Fall|Man down|Fall and man down";
+            this.param_motionAlgotithm.ComboStringsString = "Off|Fall|Man down|Fall and man down";
             this.param_motionAlgotithm.Name = "param_motionAlgotithm";
             this.param_motionAlgotithm.Size = new System.Drawing.Size(510, 30);
             this.param_motionAlgotithm.TabIndex = 6;
@@ -2103,6 +2111,8 @@ namespace talribex.personal
             // param_logmode
             // 
             this.param_logmode.Description = "Debug log";
+            this.param_logmode.ComboFilteredStrings = new string[] {"Off", "On"};
+            this.param_logmode.ComboValues = new int[] {0, 1};
             this.param_logmode.Name = "param_logmode";
             this.param_logmode.Size = new System.Drawing.Size(510, 30);
             this.param_logmode.TabIndex = 9;
@@ -2137,7 +2147,7 @@ namespace talribex.personal
             // 
             // param_apn_url
             // 
-            this.param_apn_url.Prompt = "APN";
+            this.param_apn_url.Description = "APN";
             this.param_apn_url.Name = "param_apn_url";
             this.param_apn_url.Size = new System.Drawing.Size(510, 30);
             this.param_apn_url.TabIndex = 0;
@@ -2145,7 +2155,7 @@ namespace talribex.personal
             // 
             // param_apn_user
             // 
-            this.param_apn_user.Prompt = "APN user";
+            this.param_apn_user.Description = "APN user";
             this.param_apn_user.Name = "param_apn_user";
             this.param_apn_user.Size = new System.Drawing.Size(510, 30);
             this.param_apn_user.TabIndex = 1;
@@ -2153,7 +2163,7 @@ namespace talribex.personal
             // 
             // param_apn_psw
             // 
-            this.param_apn_psw.Prompt = "APN password";
+            this.param_apn_psw.Description = "APN password";
             this.param_apn_psw.Name = "param_apn_psw";
             this.param_apn_psw.Size = new System.Drawing.Size(510, 30);
             this.param_apn_psw.TabIndex = 2;
@@ -2161,7 +2171,7 @@ namespace talribex.personal
             // 
             // param_serverUri
             // 
-            this.param_serverUri.Prompt = "Server URL";
+            this.param_serverUri.Description = "Server URL";
             this.param_serverUri.Name = "param_serverUri";
             this.param_serverUri.Size = new System.Drawing.Size(510, 30);
             this.param_serverUri.TabIndex = 3;
@@ -2169,7 +2179,7 @@ namespace talribex.personal
             // 
             // param_serverPhone
             // 
-            this.param_serverPhone.Prompt = "Server phone number";
+            this.param_serverPhone.Description = "Server phone number";
             this.param_serverPhone.Name = "param_serverPhone";
             this.param_serverPhone.Size = new System.Drawing.Size(510, 30);
             this.param_serverPhone.TabIndex = 4;
@@ -2185,7 +2195,7 @@ namespace talribex.personal
             // 
             // param_antirobberyPsw
             // 
-            this.param_antirobberyPsw.Prompt = "Anti-robbery password";
+            this.param_antirobberyPsw.Description = "Anti-robbery password";
             this.param_antirobberyPsw.Name = "param_antirobberyPsw";
             this.param_antirobberyPsw.Size = new System.Drawing.Size(510, 30);
             this.param_antirobberyPsw.TabIndex = 6;
@@ -2349,7 +2359,7 @@ namespace talribex.personal
             // 
             // param_ICCIDLock
             // 
-            this.param_ICCIDLock.Prompt = "ICCID";
+            this.param_ICCIDLock.Description = "ICCID";
             this.param_ICCIDLock.Name = "param_ICCIDLock";
             this.param_ICCIDLock.Size = new System.Drawing.Size(510, 30);
             this.param_ICCIDLock.TabIndex = 3;
