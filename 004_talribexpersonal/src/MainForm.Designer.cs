@@ -263,8 +263,8 @@ namespace talribex.personal
             MetroFramework.Controls.MetroLabel hdr_battery = new MetroFramework.Controls.MetroLabel();
             MetroFramework.Controls.MetroLabel hdr_autotest = new MetroFramework.Controls.MetroLabel();
             MetroFramework.Controls.MetroLabel hdr_credit = new MetroFramework.Controls.MetroLabel();
-            MetroFramework.Controls.MetroLabel hdr_button2call = new MetroFramework.Controls.MetroLabel();
-            MetroFramework.Controls.MetroLabel hdr_button2sms = new MetroFramework.Controls.MetroLabel();
+            MetroFramework.Controls.MetroLabel hdr_b2call = new MetroFramework.Controls.MetroLabel();
+            MetroFramework.Controls.MetroLabel hdr_b2sms = new MetroFramework.Controls.MetroLabel();
             MetroFramework.Controls.MetroLabel hdr_monitor = new MetroFramework.Controls.MetroLabel();
             MetroFramework.Controls.MetroLabel hdr_geofence = new MetroFramework.Controls.MetroLabel();
             MetroFramework.Controls.MetroLabel cap_inoutdistance = new MetroFramework.Controls.MetroLabel();
@@ -981,8 +981,8 @@ namespace talribex.personal
             this.table_alarmDestLabels.Controls.Add(hdr_battery, 8, 0);
             this.table_alarmDestLabels.Controls.Add(hdr_autotest, 9, 0);
             this.table_alarmDestLabels.Controls.Add(hdr_credit, 10, 0);
-            this.table_alarmDestLabels.Controls.Add(hdr_button2call, 11, 0);
-            this.table_alarmDestLabels.Controls.Add(hdr_button2sms, 12, 0);
+            this.table_alarmDestLabels.Controls.Add(hdr_b2call, 11, 0);
+            this.table_alarmDestLabels.Controls.Add(hdr_b2sms, 12, 0);
             this.table_alarmDestLabels.Controls.Add(hdr_monitor, 13, 0);
             this.table_alarmDestLabels.Controls.Add(hdr_geofence, 14, 0);
             this.table_alarmDestLabels.Controls.Add(this.mbut_clear_1, 0, 1);
@@ -1120,19 +1120,19 @@ namespace talribex.personal
             hdr_credit.Name = "hdr_credit";
             hdr_credit.Text = "Credit";
             // 
-            // hdr_button2call
+            // hdr_b2call
             // 
-            hdr_button2call.Dock = System.Windows.Forms.DockStyle.Fill;
-            hdr_button2call.FontSize = MetroFramework.MetroLabelSize.Small;
-            hdr_button2call.Name = "hdr_button2call";
-            hdr_button2call.Text = "Button 2 call";
+            hdr_b2call.Dock = System.Windows.Forms.DockStyle.Fill;
+            hdr_b2call.FontSize = MetroFramework.MetroLabelSize.Small;
+            hdr_b2call.Name = "hdr_b2call";
+            hdr_b2call.Text = "B2 call";
             // 
-            // hdr_button2sms
+            // hdr_b2sms
             // 
-            hdr_button2sms.Dock = System.Windows.Forms.DockStyle.Fill;
-            hdr_button2sms.FontSize = MetroFramework.MetroLabelSize.Small;
-            hdr_button2sms.Name = "hdr_button2sms";
-            hdr_button2sms.Text = "Button 2 SMS";
+            hdr_b2sms.Dock = System.Windows.Forms.DockStyle.Fill;
+            hdr_b2sms.FontSize = MetroFramework.MetroLabelSize.Small;
+            hdr_b2sms.Name = "hdr_b2sms";
+            hdr_b2sms.Text = "B2 SMS";
             // 
             // hdr_monitor
             // 
@@ -1658,7 +1658,7 @@ namespace talribex.personal
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(525, 425);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(525, 405);
             this.tableLayoutPanel1.TabIndex = 0;
             // 
             // param_alarm_actDelay
@@ -1756,67 +1756,26 @@ namespace talribex.personal
             this.tableLayoutPanel2.AutoScroll = true;
             this.tableLayoutPanel2.ColumnCount = 1;
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel2.Controls.Add(this.param_deviceID, 0, 0);
-            this.tableLayoutPanel2.Controls.Add(this.param_password, 0, 1);
-            this.tableLayoutPanel2.Controls.Add(this.param_timezone, 0, 2);
-            this.tableLayoutPanel2.Controls.Add(this.param_daylight, 0, 3);
-            this.tableLayoutPanel2.Controls.Add(this.param_autotestPeriod, 0, 4);
-            this.tableLayoutPanel2.Controls.Add(this.param_autotestTime, 0, 5);
-            this.tableLayoutPanel2.Controls.Add(this.subtitle_optional_functions, 0, 6);
-            this.tableLayoutPanel2.Controls.Add(this.param_gps_enabled, 0, 7);
+            this.tableLayoutPanel2.Controls.Add(this.param_autotestPeriod, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.param_autotestTime, 0, 1);
+            this.tableLayoutPanel2.Controls.Add(this.subtitle_optional_functions, 0, 2);
+            this.tableLayoutPanel2.Controls.Add(this.param_gps_enabled, 0, 3);
             this.tableLayoutPanel2.Location = new System.Drawing.Point(535, 5);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
-            this.tableLayoutPanel2.RowCount = 8;
+            this.tableLayoutPanel2.RowCount = 4;
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel2.Size = new System.Drawing.Size(525, 425);
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(525, 405);
             this.tableLayoutPanel2.TabIndex = 1;
-            // 
-            // param_deviceID
-            // 
-            this.param_deviceID.Prompt = "Name of the [DEVICE]";
-            this.param_deviceID.Description = "Device name";
-            this.param_deviceID.Name = "param_deviceID";
-            this.param_deviceID.Size = new System.Drawing.Size(510, 30);
-            this.param_deviceID.TabIndex = 0;
-            this.param_deviceID.Tag = "PARAM_TELEPHONE_ID_STRING";
-            // 
-            // param_password
-            // 
-            this.param_password.Description = "Password";
-            this.param_password.Name = "param_password";
-            this.param_password.Size = new System.Drawing.Size(510, 30);
-            this.param_password.TabIndex = 1;
-            this.param_password.Tag = "PARAM_SMS_PASSWORD";
-            // 
-            // param_timezone
-            // 
-            this.param_timezone.Description = "Time zone";
-            this.param_timezone.Name = "param_timezone";
-            this.param_timezone.Size = new System.Drawing.Size(510, 30);
-            this.param_timezone.TabIndex = 2;
-            this.param_timezone.Tag = "PARAM_TIME_ZONE";
-            // 
-            // param_daylight
-            // 
-            this.param_daylight.Description = "Daylight saving time";
-            this.param_daylight.Name = "param_daylight";
-            this.param_daylight.Size = new System.Drawing.Size(510, 30);
-            this.param_daylight.TabIndex = 3;
-            this.param_daylight.Tag = "PARAM_DAYLIGHT_SAVING";
             // 
             // param_autotestPeriod
             // 
             this.param_autotestPeriod.Description = "Autotest period";
             this.param_autotestPeriod.Name = "param_autotestPeriod";
             this.param_autotestPeriod.Size = new System.Drawing.Size(510, 30);
-            this.param_autotestPeriod.TabIndex = 4;
+            this.param_autotestPeriod.TabIndex = 0;
             this.param_autotestPeriod.Tag = "PARAM_AUTOTEST_PERIOD";
             this.param_autotestPeriod.HourModeEnabled += new System.EventHandler<bool>(this.autotestControl1_HourModeEnabled);
             // 
@@ -1825,7 +1784,7 @@ namespace talribex.personal
             this.param_autotestTime.Description = "Autotest time";
             this.param_autotestTime.Name = "param_autotestTime";
             this.param_autotestTime.Size = new System.Drawing.Size(510, 30);
-            this.param_autotestTime.TabIndex = 5;
+            this.param_autotestTime.TabIndex = 1;
             this.param_autotestTime.Tag = "PARAM_AUTOTEST_BEGIN";
             // 
             // subtitle_optional_functions
@@ -1833,7 +1792,7 @@ namespace talribex.personal
             this.subtitle_optional_functions.FontWeight = MetroFramework.MetroLabelWeight.Bold;
             this.subtitle_optional_functions.Name = "subtitle_optional_functions";
             this.subtitle_optional_functions.Size = new System.Drawing.Size(510, 25);
-            this.subtitle_optional_functions.TabIndex = 6;
+            this.subtitle_optional_functions.TabIndex = 2;
             this.subtitle_optional_functions.Text = "Optional functions";
             // 
             // param_gps_enabled
@@ -1847,8 +1806,8 @@ namespace talribex.personal
             this.param_gps_enabled.Description_7 = "Function 7";
             this.param_gps_enabled.Description_8 = "Function 8";
             this.param_gps_enabled.Name = "param_gps_enabled";
-            this.param_gps_enabled.Size = new System.Drawing.Size(510, 150);
-            this.param_gps_enabled.TabIndex = 7;
+            this.param_gps_enabled.Size = new System.Drawing.Size(510, 290);
+            this.param_gps_enabled.TabIndex = 3;
             this.param_gps_enabled.Tag = "PARAM_HW_ABILITATION_FLAGS";
             // 
             // tableLayoutPanel3
@@ -1862,16 +1821,20 @@ namespace talribex.personal
             this.tableLayoutPanel3.Controls.Add(this.param_genericCall_activationdelay, 0, 3);
             this.tableLayoutPanel3.Controls.Add(this.param_RoomMonitor, 0, 4);
             this.tableLayoutPanel3.Controls.Add(this.param_vocalMessageEnable, 0, 5);
+            this.tableLayoutPanel3.Controls.Add(this.param_timezone, 0, 6);
+            this.tableLayoutPanel3.Controls.Add(this.param_daylight, 0, 7);
             this.tableLayoutPanel3.Location = new System.Drawing.Point(5, 5);
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
-            this.tableLayoutPanel3.RowCount = 6;
+            this.tableLayoutPanel3.RowCount = 8;
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel3.Size = new System.Drawing.Size(525, 425);
+            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.tableLayoutPanel3.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.tableLayoutPanel3.Size = new System.Drawing.Size(525, 405);
             this.tableLayoutPanel3.TabIndex = 0;
             // 
             // param_genericCall_autoAnswerEnable
@@ -1923,21 +1886,39 @@ namespace talribex.personal
             this.param_vocalMessageEnable.TabIndex = 5;
             this.param_vocalMessageEnable.Tag = "PARAM_ENABLE_MELODY";
             // 
+            // param_timezone
+            // 
+            this.param_timezone.Description = "Time zone";
+            this.param_timezone.Name = "param_timezone";
+            this.param_timezone.Size = new System.Drawing.Size(510, 30);
+            this.param_timezone.TabIndex = 6;
+            this.param_timezone.Tag = "PARAM_TIME_ZONE";
+            // 
+            // param_daylight
+            // 
+            this.param_daylight.Description = "Daylight saving time";
+            this.param_daylight.Name = "param_daylight";
+            this.param_daylight.Size = new System.Drawing.Size(510, 30);
+            this.param_daylight.TabIndex = 7;
+            this.param_daylight.Tag = "PARAM_DAYLIGHT_SAVING";
+            // 
             // tableLayoutPanel4
             // 
             this.tableLayoutPanel4.AutoScroll = true;
             this.tableLayoutPanel4.ColumnCount = 1;
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tableLayoutPanel4.Controls.Add(this.param_ringervolume, 0, 0);
-            this.tableLayoutPanel4.Controls.Add(this.param_speakervolume, 0, 1);
-            this.tableLayoutPanel4.Controls.Add(this.p, 0, 2);
-            this.tableLayoutPanel4.Controls.Add(this.subtitle_motionControl, 0, 3);
-            this.tableLayoutPanel4.Controls.Add(this.param_motionTime, 0, 4);
-            this.tableLayoutPanel4.Controls.Add(this.param_motionInhibition, 0, 5);
-            this.tableLayoutPanel4.Controls.Add(this.param_motionAlgotithm, 0, 6);
+            this.tableLayoutPanel4.Controls.Add(this.param_deviceID, 0, 0);
+            this.tableLayoutPanel4.Controls.Add(this.param_password, 0, 1);
+            this.tableLayoutPanel4.Controls.Add(this.param_ringervolume, 0, 2);
+            this.tableLayoutPanel4.Controls.Add(this.param_speakervolume, 0, 3);
+            this.tableLayoutPanel4.Controls.Add(this.p, 0, 4);
+            this.tableLayoutPanel4.Controls.Add(this.subtitle_motionControl, 0, 5);
+            this.tableLayoutPanel4.Controls.Add(this.param_motionTime, 0, 6);
+            this.tableLayoutPanel4.Controls.Add(this.param_motionInhibition, 0, 7);
+            this.tableLayoutPanel4.Controls.Add(this.param_motionAlgotithm, 0, 8);
             this.tableLayoutPanel4.Location = new System.Drawing.Point(535, 5);
             this.tableLayoutPanel4.Name = "tableLayoutPanel4";
-            this.tableLayoutPanel4.RowCount = 7;
+            this.tableLayoutPanel4.RowCount = 9;
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
@@ -1945,15 +1926,34 @@ namespace talribex.personal
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel4.Size = new System.Drawing.Size(525, 425);
+            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this.tableLayoutPanel4.Size = new System.Drawing.Size(525, 405);
             this.tableLayoutPanel4.TabIndex = 1;
+            // 
+            // param_deviceID
+            // 
+            this.param_deviceID.Prompt = "Name of the [DEVICE]";
+            this.param_deviceID.Description = "Device name";
+            this.param_deviceID.Name = "param_deviceID";
+            this.param_deviceID.Size = new System.Drawing.Size(510, 30);
+            this.param_deviceID.TabIndex = 0;
+            this.param_deviceID.Tag = "PARAM_TELEPHONE_ID_STRING";
+            // 
+            // param_password
+            // 
+            this.param_password.Description = "Password";
+            this.param_password.Name = "param_password";
+            this.param_password.Size = new System.Drawing.Size(510, 30);
+            this.param_password.TabIndex = 1;
+            this.param_password.Tag = "PARAM_SMS_PASSWORD";
             // 
             // param_ringervolume
             // 
             this.param_ringervolume.Description = "Ringer volume";
             this.param_ringervolume.Name = "param_ringervolume";
             this.param_ringervolume.Size = new System.Drawing.Size(510, 30);
-            this.param_ringervolume.TabIndex = 0;
+            this.param_ringervolume.TabIndex = 2;
             this.param_ringervolume.Tag = "PARAM_RING_VOLUME";
             // 
             // param_speakervolume
@@ -1961,7 +1961,7 @@ namespace talribex.personal
             this.param_speakervolume.Description = "Speaker volume";
             this.param_speakervolume.Name = "param_speakervolume";
             this.param_speakervolume.Size = new System.Drawing.Size(510, 30);
-            this.param_speakervolume.TabIndex = 1;
+            this.param_speakervolume.TabIndex = 3;
             this.param_speakervolume.Tag = "PARAM_VOICE_VOLUME";
             // 
             // p
@@ -1969,7 +1969,7 @@ namespace talribex.personal
             this.p.Description = "Microphone volume";
             this.p.Name = "p";
             this.p.Size = new System.Drawing.Size(510, 30);
-            this.p.TabIndex = 2;
+            this.p.TabIndex = 4;
             this.p.Tag = "PARAM_MICROPHONE_VOLUME";
             // 
             // subtitle_motionControl
@@ -1977,7 +1977,7 @@ namespace talribex.personal
             this.subtitle_motionControl.FontWeight = MetroFramework.MetroLabelWeight.Bold;
             this.subtitle_motionControl.Name = "subtitle_motionControl";
             this.subtitle_motionControl.Size = new System.Drawing.Size(510, 25);
-            this.subtitle_motionControl.TabIndex = 3;
+            this.subtitle_motionControl.TabIndex = 5;
             this.subtitle_motionControl.Text = "Motion control";
             // 
             // param_motionTime
@@ -1985,7 +1985,7 @@ namespace talribex.personal
             this.param_motionTime.Description = "No-motion alarm time (s)";
             this.param_motionTime.Name = "param_motionTime";
             this.param_motionTime.Size = new System.Drawing.Size(510, 30);
-            this.param_motionTime.TabIndex = 4;
+            this.param_motionTime.TabIndex = 6;
             this.param_motionTime.Tag = "PARAM_MANDOWN_DETECTION_TIMEOUT";
             // 
             // param_motionInhibition
@@ -1993,7 +1993,7 @@ namespace talribex.personal
             this.param_motionInhibition.Description = "No-motion restart time (s)";
             this.param_motionInhibition.Name = "param_motionInhibition";
             this.param_motionInhibition.Size = new System.Drawing.Size(510, 30);
-            this.param_motionInhibition.TabIndex = 5;
+            this.param_motionInhibition.TabIndex = 7;
             this.param_motionInhibition.Tag = "PARAM_MANDOWN_RESTART_TIMEOUT";
             // 
             // param_motionAlgotithm
@@ -2002,7 +2002,7 @@ namespace talribex.personal
             this.param_motionAlgotithm.ComboStringsString = "Off|Fall|Man down|Fall and man down";
             this.param_motionAlgotithm.Name = "param_motionAlgotithm";
             this.param_motionAlgotithm.Size = new System.Drawing.Size(510, 30);
-            this.param_motionAlgotithm.TabIndex = 6;
+            this.param_motionAlgotithm.TabIndex = 8;
             this.param_motionAlgotithm.Tag = "PARAM_FALL_DETECTION_MODE";
             // 
             // tableLayoutPanel5
@@ -2033,7 +2033,7 @@ namespace talribex.personal
             this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel5.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel5.Size = new System.Drawing.Size(525, 425);
+            this.tableLayoutPanel5.Size = new System.Drawing.Size(525, 405);
             this.tableLayoutPanel5.TabIndex = 0;
             // 
             // param_gps_OnTime
@@ -2142,7 +2142,7 @@ namespace talribex.personal
             this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanel6.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel6.Size = new System.Drawing.Size(525, 425);
+            this.tableLayoutPanel6.Size = new System.Drawing.Size(525, 405);
             this.tableLayoutPanel6.TabIndex = 1;
             // 
             // param_apn_url
@@ -2680,14 +2680,14 @@ namespace talribex.personal
             this.mTab_settings.Controls.Add(this.tableLayoutPanel1);
             this.mTab_settings.Controls.Add(this.tableLayoutPanel2);
             this.mTab_settings.Name = "mTab_settings";
-            this.mTab_settings.Text = "Alarm settings";
+            this.mTab_settings.Text = "Alarms";
             // 
             // mTab_callSettings
             // 
             this.mTab_callSettings.Controls.Add(this.tableLayoutPanel3);
             this.mTab_callSettings.Controls.Add(this.tableLayoutPanel4);
             this.mTab_callSettings.Name = "mTab_callSettings";
-            this.mTab_callSettings.Text = "Call settings";
+            this.mTab_callSettings.Text = "Device and calls";
             // 
             // mTab_geofence
             // 
