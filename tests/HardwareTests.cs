@@ -5,7 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Globalization;
 using System.Windows.Forms;
+using talribex.personal.Controls;
 using talribex.personal.hardware;
 using talribex.personal.hardware.Protocol;
 using talribex.T_tools;
@@ -26,6 +28,11 @@ namespace OopsAssistant.Tests
         private readonly Thread uiThread;
         internal Form Form;
         internal DeviceInterface Device;
+        internal DeviceMemory Memory;
+        internal TextControl DeviceId;
+        internal TrackControlHide RingVolume;
+        internal ToggleControl AutoAnswer;
+        internal TimeZonesControl TimeZone;
         internal readonly List<Answer> Answers = new List<Answer>();
         internal int CorruptedFrames;
         internal readonly List<Answer> Unsupported = new List<Answer>();
@@ -36,11 +43,23 @@ namespace OopsAssistant.Tests
             var ready = new ManualResetEventSlim();
             uiThread = new Thread(() => {
                 Form = new Form();
+                Memory = new DeviceMemory(CultureInfo.InvariantCulture);
+                DeviceId = new TextControl { Tag = "PARAM_TELEPHONE_ID_STRING" };
+                RingVolume = new TrackControlHide { Tag = "PARAM_RING_VOLUME" };
+                AutoAnswer = new ToggleControl { Tag = "PARAM_AUTOMATIC_ANSWER" };
+                TimeZone = new TimeZonesControl { Tag = "PARAM_TIME_ZONE" };
+                foreach (Control control in new Control[] { DeviceId, RingVolume, AutoAnswer, TimeZone })
+                {
+                    Form.Controls.Add(control);
+                    Memory.AllocateControlInMemory(control);
+                }
                 T_StringAndArrayTools.EncodingMode = Encoding.UTF8;
                 Device = new DeviceInterface(Form.Handle, -1, null, Form);
                 Device.ConnectedCOMDeviceEvent += (s, e) => Form.BeginInvoke((Action)Device.StartSynch);
                 Device.AnswerReceivedEvent += (s, e) => {
                     lock (Answers) Answers.Add(e.Data);
+                    if (e.Data.Code == Enum_commandCode.COMMAND_GET)
+                        Form.BeginInvoke((Action)(() => Memory.StoreReadData(e.Data)));
                     if (e.Data.Code == Enum_commandCode.COMMAND_GET_FWVERSION)
                         Form.BeginInvoke((Action)(() => Device.AskMainThings(Convert.ToUInt32((string)e.Data.DataObj))));
                 };
@@ -158,26 +177,29 @@ namespace OopsAssistant.Tests
         }
 
         [Fact]
-        public void CommittedParametersAreStoredAndReadBack()
+        public void ChangedControlsAreCommittedStoredAndReadBack()
         {
             var start = fixture.Count(a => true);
-            var variations = new Dictionary<Enum_parameterCode, object> {
-                { Enum_parameterCode.PARAM_TELEPHONE_ID_STRING, "Nonna Pina" },
-                { Enum_parameterCode.PARAM_RING_VOLUME, 7 },
-                { Enum_parameterCode.PARAM_AUTOMATIC_ANSWER, true },
-                { Enum_parameterCode.PARAM_TIME_ZONE, (sbyte)-5 },
-                { Enum_parameterCode.PARAM_TELEPHONE_ACTIVATIONS_3, 0x30005u },
-            };
-            fixture.Form.Invoke((Action)(() => fixture.Device.CommitVariations(variations)));
-            DeviceFixture.Wait(() => fixture.Since(start).Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= variations.Count, 20);
+            Dictionary<Enum_parameterCode, object> variations = null;
+            fixture.Form.Invoke((Action)(() => {
+                fixture.DeviceId.Value = fixture.DeviceId.Value == "Nonna Pina" ? "Nonno Gino" : "Nonna Pina";
+                fixture.RingVolume.Value = fixture.RingVolume.Value == 7 ? 8 : 7;
+                fixture.AutoAnswer.Checked = !fixture.AutoAnswer.Checked;
+                fixture.TimeZone.Value = fixture.TimeZone.Value == -5 ? 3 : -5;
+                variations = fixture.Memory.GetVariation();
+                fixture.Device.CommitVariations(variations);
+            }));
+            DeviceFixture.Wait(() => fixture.Since(start).Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= 4, 20);
+            Dictionary<Enum_parameterCode, object> left = null;
+            fixture.Form.Invoke((Action)(() => left = fixture.Memory.GetVariation()));
 
-            var read = fixture.Since(start).Where(a => a.Code == Enum_commandCode.COMMAND_GET).ToDictionary(a => a.ParameterCode, a => a.DataObj);
-            Assert.Equal("Nonna Pina", read[Enum_parameterCode.PARAM_TELEPHONE_ID_STRING]);
-            Assert.Equal((byte)7, read[Enum_parameterCode.PARAM_RING_VOLUME]);
-            Assert.Equal((byte)1, read[Enum_parameterCode.PARAM_AUTOMATIC_ANSWER]);
-            Assert.Equal(unchecked((byte)-5), read[Enum_parameterCode.PARAM_TIME_ZONE]);
-            Assert.Equal(0x30005u, read[Enum_parameterCode.PARAM_TELEPHONE_ACTIVATIONS_3]);
-            Assert.Equal(Encoding.UTF8.GetBytes("Nonna Pina").Concat(new byte[10]), DeviceFixture.DeviceMemory()["PARAM_TELEPHONE_ID_STRING"]);
+            Assert.Equal(4, variations.Count);
+            Assert.Empty(left);
+            var memory = DeviceFixture.DeviceMemory();
+            Assert.Equal(fixture.DeviceId.Value, Encoding.UTF8.GetString(memory["PARAM_TELEPHONE_ID_STRING"]).TrimEnd('\0'));
+            Assert.Equal(fixture.RingVolume.Value, memory["PARAM_RING_VOLUME"][0]);
+            Assert.Equal(fixture.AutoAnswer.Checked ? 1 : 0, memory["PARAM_AUTOMATIC_ANSWER"][0]);
+            Assert.Equal(fixture.TimeZone.Value, (sbyte)memory["PARAM_TIME_ZONE"][0]);
         }
 
         [Fact]

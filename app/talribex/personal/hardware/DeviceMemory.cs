@@ -1,14 +1,124 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using talribex.logger;
+using talribex.personal.Controls;
 using talribex.personal.hardware.Protocol;
+using talribex.T_controls;
 
 namespace talribex.personal.hardware
 {
     /// <summary>
     /// The memory of the device: the description of every parameter (wire type, size, limits,
-    /// default value, scale), indexed by its code.
+    /// default value, scale), indexed by its code; and, for the window, the controls that show
+    /// the parameters (each named by its Tag), with the values last read from the device. It
+    /// stores what the device answers, tells what the user changed, resets, saves and loads.
     /// </summary>
     public partial class DeviceMemory
     {
+        private readonly Dictionary<Enum_parameterCode, DeviceMemoryItem> items = new Dictionary<Enum_parameterCode, DeviceMemoryItem>();
+
+        /// <summary>Parameters the firmware of the connected device does not have.</summary>
+        private readonly List<Enum_parameterCode> notSupported = new List<Enum_parameterCode>();
+
+        /// <param name="culture">Language of the messages of saving and loading.</param>
+        public DeviceMemory(CultureInfo culture)
+        {
+            Internationalization.Strings.Culture = culture;
+        }
+
+        /// <summary>Binds a control to the parameter its Tag names.</summary>
+        public void AllocateControlInMemory(Control control)
+        {
+            if (!Enum.TryParse(Convert.ToString(control.Tag), out Enum_parameterCode code) || !Enum.IsDefined(typeof(Enum_parameterCode), code) || code == Enum_parameterCode._NOT_SET)
+            {
+                Log.Warning($"{control.Name}: \"{control.Tag}\" names no parameter");
+                return;
+            }
+
+            items[code] = new DeviceMemoryItem(control, code);
+        }
+
+        /// <summary>
+        /// Shows a parameter the device sent and keeps it as the value to compare with; a parameter
+        /// the device does not have locks its control.
+        /// </summary>
+        public void StoreReadData(Answer answer)
+        {
+            if (!items.TryGetValue(answer.ParameterCode, out DeviceMemoryItem item))
+            {
+                return;
+            }
+
+            notSupported.Remove(answer.ParameterCode);
+            if (answer.NotSupported)
+            {
+                notSupported.Add(answer.ParameterCode);
+            }
+            else
+            {
+                item.SetValue(answer.DataObj);
+            }
+
+            (item.AssociatedControl as iLockable)?.Lock(answer.NotSupported);
+        }
+
+        /// <summary>The parameters whose control holds another value than the one read, with that value.</summary>
+        public Dictionary<Enum_parameterCode, object> GetVariation()
+        {
+            return Supported().Where(pair => pair.Value.MaxChanged).ToDictionary(pair => pair.Key, pair => pair.Value.HW_value);
+        }
+
+        /// <summary>True when a control holds a value it does not accept.</summary>
+        public bool CheckErrors()
+        {
+            return Supported().Any(pair => pair.Value.AssociatedControl is IValidable validable && !validable.IsValid);
+        }
+
+        /// <summary>Puts the default value of each parameter in its control.</summary>
+        public void SetDefaultData()
+        {
+            foreach (var pair in Supported())
+            {
+                pair.Value.ResetValue();
+            }
+        }
+
+        /// <summary>Saves the values of the controls to a file the user chooses.</summary>
+        public void SaveConfiguration(Form owner)
+        {
+            ExternalDataManager.SaveConfig(owner, items, notSupported);
+        }
+
+        /// <summary>Puts the values of a file the user chooses in the controls.</summary>
+        public void LoadConfiguration(Form owner)
+        {
+            ExternalDataManager.LoadConfig(owner, out Dictionary<Enum_parameterCode, string> loaded);
+            foreach (var pair in loaded)
+            {
+                if (!items.TryGetValue(pair.Key, out DeviceMemoryItem item) || notSupported.Contains(pair.Key))
+                {
+                    continue;
+                }
+
+                try
+                {
+                    item.SetText(pair.Value);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error($"{pair.Key}: {ex.Message}");
+                }
+            }
+        }
+
+        private IEnumerable<KeyValuePair<Enum_parameterCode, DeviceMemoryItem>> Supported()
+        {
+            return items.Where(pair => !notSupported.Contains(pair.Key));
+        }
+
         /// <summary>
         /// How a parameter value is stored on the device and sent on the wire (little-endian).
         /// </summary>

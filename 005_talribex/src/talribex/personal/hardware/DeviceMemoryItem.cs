@@ -7,7 +7,7 @@ namespace talribex.personal.hardware
     using talribex.logger;
     using talribex.personal.Controls;
     using talribex.personal.hardware.Protocol;
-    using talribex.hardware.exceptions;
+    using talribex.personal;
 
     public class DeviceMemoryItem
     {
@@ -70,7 +70,7 @@ namespace talribex.personal.hardware
                 }}
         };
 
-        private readonly Dictionary<Type, Func<Control, object, DeviceMemory.VectorOptions, object>> valueSetters = new Dictionary<Type, Func<Control, object, DeviceMemory.VectorOptions, object>>()
+        private readonly Dictionary<Type, Func<Control, object, DeviceMemory.Enum_eParamType, object>> valueSetters = new Dictionary<Type, Func<Control, object, DeviceMemory.Enum_eParamType, object>>()
         {
             {typeof(PhoneContactParameters), (control, value, options) =>
             {
@@ -211,7 +211,7 @@ namespace talribex.personal.hardware
                 }}
         };
 
-        private readonly Dictionary<Type, Func<Control, string, DeviceMemory.VectorOptions, object>> textSetters = new Dictionary<Type, Func<Control, string, DeviceMemory.VectorOptions, object>>()
+        private readonly Dictionary<Type, Func<Control, string, DeviceMemory.Enum_eParamType, object>> textSetters = new Dictionary<Type, Func<Control, string, DeviceMemory.Enum_eParamType, object>>()
         {
             {typeof(PhoneContactParameters), (control, text, options) =>
             {
@@ -400,12 +400,12 @@ namespace talribex.personal.hardware
         /// The limits and layout values are read from the shared table on every access. They are
         /// not cached, so they always reflect the table's current entry for this parameter code.
         /// </summary>
-        private object Min_value => DeviceMemory.t[this.ParameterCode].co;        private uint MinValueLimit => Convert.ToUInt32(DeviceMemory.t[this.ParameterCode].currentNode);        private uint MaxValueLimit => Convert.ToUInt32(DeviceMemory.t[this.ParameterCode].pathDisposed);        internal uint Length => Convert.ToUInt32(DeviceMemory.t[this.ParameterCode].lineList);
+        private object Min_value => DeviceMemory.ParamDescriptionValues[(int)this.ParameterCode].DefaultValue;        private uint MinValueLimit => Convert.ToUInt32(DeviceMemory.ParamDescriptionValues[(int)this.ParameterCode].MinValue);        private uint MaxValueLimit => Convert.ToUInt32(DeviceMemory.ParamDescriptionValues[(int)this.ParameterCode].MaxValue);        internal uint Length => Convert.ToUInt32(DeviceMemory.ParamDescriptionValues[(int)this.ParameterCode].Size);
 
-        internal uint Position => Convert.ToUInt32(DeviceMemory.t[this.ParameterCode].cp);
+        internal uint Position => Convert.ToUInt32(DeviceMemory.ParamDescriptionValues[(int)this.ParameterCode].Position);
 
-        internal uint Address => DeviceMemory.t[this.ParameterCode].parentAddress;
-        private DeviceMemory.VectorOptions Options => DeviceMemory.t[this.ParameterCode].syncObjectInitialized;
+        internal uint Address => DeviceMemory.ParamDescriptionValues[(int)this.ParameterCode].Address;
+        private DeviceMemory.Enum_eParamType Options => DeviceMemory.ParamDescriptionValues[(int)this.ParameterCode].ParamType;
 
         /// <summary>
         /// This is null when the control does not implement iDescriptive.

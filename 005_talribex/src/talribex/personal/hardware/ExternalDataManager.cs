@@ -59,7 +59,7 @@ namespace talribex.personal.hardware
                         {
                             writer.Write(item.Key);
                             writer.Write(CONFIG_FILE_DATA_SEPARATOR);
-                            writer.Write(item.Value.NewValueString);
+                            writer.Write(item.Value.RawValue);
                             // Line breaks in the description are replaced with spaces, because
                             // each record must stay on one line for the line-by-line reader.
                             if(item.Value.Description != null) {
