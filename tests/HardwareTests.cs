@@ -13,6 +13,10 @@ using talribex.personal.hardware.Protocol;
 using talribex.T_tools;
 using Xunit;
 
+// Windows Forms on Mono draws text with libgdiplus, which crashes when two threads lay out text at
+// once: the device fixture's form thread and the control tests must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace OopsAssistant.Tests
 {
     /// <summary>
@@ -26,6 +30,7 @@ namespace OopsAssistant.Tests
         internal static readonly string State = Path.Combine(Path.GetTempPath(), "oops-device");
 
         private readonly Thread uiThread;
+        private volatile bool stopping;
         internal Form Form;
         internal DeviceInterface Device;
         internal DeviceMemory Memory;
@@ -35,6 +40,8 @@ namespace OopsAssistant.Tests
         internal TimeZonesControl TimeZone;
         internal readonly List<Answer> Answers = new List<Answer>();
         internal int CorruptedFrames;
+        internal int DfuConnections;
+        internal int SerialConnections;
         internal readonly List<Answer> Unsupported = new List<Answer>();
 
         public DeviceFixture()
@@ -55,7 +62,11 @@ namespace OopsAssistant.Tests
                 }
                 T_StringAndArrayTools.EncodingMode = Encoding.UTF8;
                 Device = new DeviceInterface(Form.Handle, -1, null, Form);
-                Device.ConnectedCOMDeviceEvent += (s, e) => Form.BeginInvoke((Action)Device.StartSynch);
+                Device.ConnectedCOMDeviceEvent += (s, e) => {
+                    Interlocked.Increment(ref SerialConnections);
+                    Form.BeginInvoke((Action)Device.StartSynch);
+                };
+                Device.ConnectedDFUDeviceEvent += (s, e) => Interlocked.Increment(ref DfuConnections);
                 Device.AnswerReceivedEvent += (s, e) => {
                     lock (Answers) Answers.Add(e.Data);
                     if (e.Data.Code == Enum_commandCode.COMMAND_GET)
@@ -67,7 +78,13 @@ namespace OopsAssistant.Tests
                 Device.CommandUnsupportedEvent += (s, e) => { lock (Unsupported) Unsupported.Add(e.Data); };
                 Device.Start();
                 ready.Set();
-                Application.Run();
+                // A message loop that ends without Application.ExitThread, whose quit message Mono
+                // would leave to the thread that first used Windows Forms (another test's).
+                while (!stopping)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(5);
+                }
             });
             uiThread.SetApartmentState(ApartmentState.STA);
             uiThread.IsBackground = true;
@@ -107,7 +124,7 @@ namespace OopsAssistant.Tests
         internal static void Fault(string fault)
         {
             File.WriteAllText(Path.Combine(State, "faults.new"), fault + "\n");
-            File.Copy(Path.Combine(State, "faults.new"), Path.Combine(State, "faults"), true);
+            File.Move(Path.Combine(State, "faults.new"), Path.Combine(State, "faults"));
         }
 
         private static void Script(string arguments)
@@ -121,7 +138,8 @@ namespace OopsAssistant.Tests
 
         public void Dispose()
         {
-            Form.Invoke((Action)(() => { Device.Dispose(); Application.ExitThread(); }));
+            Form.Invoke((Action)(() => { Device.Dispose(); Form.Dispose(); }));
+            stopping = true;
             uiThread.Join(5000);
             Script("stop");
         }
@@ -209,7 +227,7 @@ namespace OopsAssistant.Tests
             var corrupted = fixture.CorruptedFrames;
             DeviceFixture.Fault("corrupt CODE_TypeSetParam");
             fixture.Form.Invoke((Action)(() => fixture.Device.CommitVariations(new Dictionary<Enum_parameterCode, object> { { Enum_parameterCode.PARAM_SMS_PASSWORD, "4321" } })));
-            DeviceFixture.Wait(() => fixture.Since(start).Any(a => a.Code == Enum_commandCode.COMMAND_GET), 20);
+            DeviceFixture.Wait(() => fixture.Since(start).Any(a => a.Code == Enum_commandCode.COMMAND_GET) && fixture.CorruptedFrames > corrupted, 20);
 
             Assert.Equal(corrupted + 1, fixture.CorruptedFrames);
             Assert.Equal("4321", fixture.Since(start).First(a => a.Code == Enum_commandCode.COMMAND_GET).DataObj);
@@ -228,6 +246,36 @@ namespace OopsAssistant.Tests
 
             lock (fixture.Unsupported) Assert.Equal(Enum_commandCode.CODE_UPDATE_PARAMETER_VALUE, fixture.Unsupported.Skip(unsupported).Single().Code);
             Assert.Equal(before, fixture.Since(start).First(a => a.Code == Enum_commandCode.COMMAND_GET).DataObj);
+        }
+
+        [Fact]
+        public void StatusPollShowsPositionLevelsBatteryAndImei()
+        {
+            var start = fixture.Count(a => true);
+            var shown = new[] { Enum_commandCode.MODULE_FIND, Enum_commandCode.MODULE_GSMLEVEL, Enum_commandCode.MODULE_SIGNAL, Enum_commandCode.BATTERY_LEVEL, Enum_commandCode.DEVICE_CALL };
+            fixture.Form.Invoke((Action)fixture.Device.AskDeviceVersion);
+            DeviceFixture.Wait(() => shown.All(code => fixture.Since(start).Any(a => a.Code == code)) && fixture.Since(start).Any(a => a.Code == Enum_commandCode.MODULE_IMEI && (string)a.DataObj != "INVALID"), 40);
+
+            var answers = fixture.Since(start);
+            Assert.Equal(3, ((string)answers.Last(a => a.Code == Enum_commandCode.MODULE_FIND).DataObj).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
+            Assert.InRange((int)answers.Last(a => a.Code == Enum_commandCode.MODULE_GSMLEVEL).DataObj, 1, 4);
+            Assert.Matches("^[0-9]{15}$", (string)answers.Last(a => a.Code == Enum_commandCode.MODULE_IMEI).DataObj);
+        }
+
+        [Fact]
+        public void BootloaderCommandTurnsTheDeviceIntoADfuDeviceUntilItRestarts()
+        {
+            var dfu = fixture.DfuConnections;
+            var serial = fixture.SerialConnections;
+            fixture.Form.Invoke((Action)fixture.Device.SendDFUCommand);
+            DeviceFixture.Wait(() => fixture.DfuConnections > dfu, 20);
+            Assert.Equal(EnumUSBStatus.DFU, fixture.Device.USBStatus);
+
+            var start = fixture.Count(a => true);
+            File.Delete(Path.Combine(DeviceFixture.State, "dfu"));
+            DeviceFixture.Wait(() => fixture.Since(start).Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= DeviceFixture.PARAMETERS_ASKED, 60);
+            Assert.Equal(serial + 1, fixture.SerialConnections);
+            Assert.Equal(EnumUSBStatus.CONNECTED, fixture.Device.USBStatus);
         }
     }
 }

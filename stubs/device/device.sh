@@ -2,8 +2,9 @@
 # Starts and stops the simulated device (stubs/device/simulator.py) on /dev/ttyACM0.
 #
 #   device.sh build              builds the modem-line library (build/libttyshim.so)
-#   device.sh start [VERSION]    builds it, then (re)starts the device with that firmware version
-#                                (default 1300); /dev/ttyACM0 exists once this returns
+#   device.sh start [VERSION]    builds it, then starts the device with that firmware version
+#                                (default 1300), once a device already running has stopped;
+#                                /dev/ttyACM0 exists once this returns
 #   device.sh stop               stops the device
 #
 # The program must run with LD_PRELOAD=<this folder>/build/libttyshim.so so that Mono can open
@@ -38,10 +39,17 @@ case "$1" in
         ;;
     start)
         build
-        stop
         mkdir -p "$state"
+        # One device at a time: another run's device is waited for (up to two minutes), then stopped.
+        exec 9>"$state/lock"
+        flock 9
+        i=0
+        while [ -f "$pidfile" ] && kill -0 "$(cat "$pidfile")" 2>/dev/null && [ $i -lt 1200 ]; do
+            sleep 0.1; i=$((i + 1))
+        done
+        stop
         python3 "$here/simulator.py" --version "${2:-1300}" --port "$port" --state "$state" \
-            >"$state/simulator.log" 2>&1 &
+            >"$state/simulator.log" 2>&1 9>&- &
         echo $! >"$pidfile"
         i=0
         until [ -e "$port" ]; do

@@ -292,8 +292,9 @@ class Device:
 
     def bootloader(self):
         """The device leaves serial mode and waits as a DFU device until the marker is removed."""
-        self.unplug()
+        time.sleep(0.5)
         open(self.dfu_marker, 'w').close()
+        self.unplug()
         while os.path.exists(self.dfu_marker):
             time.sleep(0.2)
         self.started = time.time()
