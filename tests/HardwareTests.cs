@@ -5,11 +5,17 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Globalization;
 using System.Windows.Forms;
+using talribex.personal.Controls;
 using talribex.personal.hardware;
 using talribex.personal.hardware.Protocol;
 using talribex.T_tools;
 using Xunit;
+
+// Windows Forms on Mono draws text with libgdiplus, which crashes when two threads lay out text at
+// once: the device fixture's form thread and the control tests must not run side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace OopsAssistant.Tests
 {
@@ -24,10 +30,18 @@ namespace OopsAssistant.Tests
         internal static readonly string State = Path.Combine(Path.GetTempPath(), "oops-device");
 
         private readonly Thread uiThread;
+        private volatile bool stopping;
         internal Form Form;
         internal DeviceInterface Device;
+        internal DeviceMemory Memory;
+        internal TextControl DeviceId;
+        internal TrackControlHide RingVolume;
+        internal ToggleControl AutoAnswer;
+        internal TimeZonesControl TimeZone;
         internal readonly List<Answer> Answers = new List<Answer>();
         internal int CorruptedFrames;
+        internal int DfuConnections;
+        internal int SerialConnections;
         internal readonly List<Answer> Unsupported = new List<Answer>();
 
         public DeviceFixture()
@@ -36,11 +50,27 @@ namespace OopsAssistant.Tests
             var ready = new ManualResetEventSlim();
             uiThread = new Thread(() => {
                 Form = new Form();
+                Memory = new DeviceMemory(CultureInfo.InvariantCulture);
+                DeviceId = new TextControl { Tag = "PARAM_TELEPHONE_ID_STRING" };
+                RingVolume = new TrackControlHide { Tag = "PARAM_RING_VOLUME" };
+                AutoAnswer = new ToggleControl { Tag = "PARAM_AUTOMATIC_ANSWER" };
+                TimeZone = new TimeZonesControl { Tag = "PARAM_TIME_ZONE" };
+                foreach (Control control in new Control[] { DeviceId, RingVolume, AutoAnswer, TimeZone })
+                {
+                    Form.Controls.Add(control);
+                    Memory.AllocateControlInMemory(control);
+                }
                 T_StringAndArrayTools.EncodingMode = Encoding.UTF8;
                 Device = new DeviceInterface(Form.Handle, -1, null, Form);
-                Device.ConnectedCOMDeviceEvent += (s, e) => Form.BeginInvoke((Action)Device.StartSynch);
+                Device.ConnectedCOMDeviceEvent += (s, e) => {
+                    Interlocked.Increment(ref SerialConnections);
+                    Form.BeginInvoke((Action)Device.StartSynch);
+                };
+                Device.ConnectedDFUDeviceEvent += (s, e) => Interlocked.Increment(ref DfuConnections);
                 Device.AnswerReceivedEvent += (s, e) => {
                     lock (Answers) Answers.Add(e.Data);
+                    if (e.Data.Code == Enum_commandCode.COMMAND_GET)
+                        Form.BeginInvoke((Action)(() => Memory.StoreReadData(e.Data)));
                     if (e.Data.Code == Enum_commandCode.COMMAND_GET_FWVERSION)
                         Form.BeginInvoke((Action)(() => Device.AskMainThings(Convert.ToUInt32((string)e.Data.DataObj))));
                 };
@@ -48,7 +78,13 @@ namespace OopsAssistant.Tests
                 Device.CommandUnsupportedEvent += (s, e) => { lock (Unsupported) Unsupported.Add(e.Data); };
                 Device.Start();
                 ready.Set();
-                Application.Run();
+                // A message loop that ends without Application.ExitThread, whose quit message Mono
+                // would leave to the thread that first used Windows Forms (another test's).
+                while (!stopping)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(5);
+                }
             });
             uiThread.SetApartmentState(ApartmentState.STA);
             uiThread.IsBackground = true;
@@ -88,7 +124,7 @@ namespace OopsAssistant.Tests
         internal static void Fault(string fault)
         {
             File.WriteAllText(Path.Combine(State, "faults.new"), fault + "\n");
-            File.Copy(Path.Combine(State, "faults.new"), Path.Combine(State, "faults"), true);
+            File.Move(Path.Combine(State, "faults.new"), Path.Combine(State, "faults"));
         }
 
         private static void Script(string arguments)
@@ -102,7 +138,8 @@ namespace OopsAssistant.Tests
 
         public void Dispose()
         {
-            Form.Invoke((Action)(() => { Device.Dispose(); Application.ExitThread(); }));
+            Form.Invoke((Action)(() => { Device.Dispose(); Form.Dispose(); }));
+            stopping = true;
             uiThread.Join(5000);
             Script("stop");
         }
@@ -158,26 +195,29 @@ namespace OopsAssistant.Tests
         }
 
         [Fact]
-        public void CommittedParametersAreStoredAndReadBack()
+        public void ChangedControlsAreCommittedStoredAndReadBack()
         {
             var start = fixture.Count(a => true);
-            var variations = new Dictionary<Enum_parameterCode, object> {
-                { Enum_parameterCode.PARAM_TELEPHONE_ID_STRING, "Nonna Pina" },
-                { Enum_parameterCode.PARAM_RING_VOLUME, 7 },
-                { Enum_parameterCode.PARAM_AUTOMATIC_ANSWER, true },
-                { Enum_parameterCode.PARAM_TIME_ZONE, (sbyte)-5 },
-                { Enum_parameterCode.PARAM_TELEPHONE_ACTIVATIONS_3, 0x30005u },
-            };
-            fixture.Form.Invoke((Action)(() => fixture.Device.CommitVariations(variations)));
-            DeviceFixture.Wait(() => fixture.Since(start).Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= variations.Count, 20);
+            Dictionary<Enum_parameterCode, object> variations = null;
+            fixture.Form.Invoke((Action)(() => {
+                fixture.DeviceId.Value = fixture.DeviceId.Value == "Nonna Pina" ? "Nonno Gino" : "Nonna Pina";
+                fixture.RingVolume.Value = fixture.RingVolume.Value == 7 ? 8 : 7;
+                fixture.AutoAnswer.Checked = !fixture.AutoAnswer.Checked;
+                fixture.TimeZone.Value = fixture.TimeZone.Value == -5 ? 3 : -5;
+                variations = fixture.Memory.GetVariation();
+                fixture.Device.CommitVariations(variations);
+            }));
+            DeviceFixture.Wait(() => fixture.Since(start).Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= 4, 20);
+            Dictionary<Enum_parameterCode, object> left = null;
+            fixture.Form.Invoke((Action)(() => left = fixture.Memory.GetVariation()));
 
-            var read = fixture.Since(start).Where(a => a.Code == Enum_commandCode.COMMAND_GET).ToDictionary(a => a.ParameterCode, a => a.DataObj);
-            Assert.Equal("Nonna Pina", read[Enum_parameterCode.PARAM_TELEPHONE_ID_STRING]);
-            Assert.Equal((byte)7, read[Enum_parameterCode.PARAM_RING_VOLUME]);
-            Assert.Equal((byte)1, read[Enum_parameterCode.PARAM_AUTOMATIC_ANSWER]);
-            Assert.Equal(unchecked((byte)-5), read[Enum_parameterCode.PARAM_TIME_ZONE]);
-            Assert.Equal(0x30005u, read[Enum_parameterCode.PARAM_TELEPHONE_ACTIVATIONS_3]);
-            Assert.Equal(Encoding.UTF8.GetBytes("Nonna Pina").Concat(new byte[10]), DeviceFixture.DeviceMemory()["PARAM_TELEPHONE_ID_STRING"]);
+            Assert.Equal(4, variations.Count);
+            Assert.Empty(left);
+            var memory = DeviceFixture.DeviceMemory();
+            Assert.Equal(fixture.DeviceId.Value, Encoding.UTF8.GetString(memory["PARAM_TELEPHONE_ID_STRING"]).TrimEnd('\0'));
+            Assert.Equal(fixture.RingVolume.Value, memory["PARAM_RING_VOLUME"][0]);
+            Assert.Equal(fixture.AutoAnswer.Checked ? 1 : 0, memory["PARAM_AUTOMATIC_ANSWER"][0]);
+            Assert.Equal(fixture.TimeZone.Value, (sbyte)memory["PARAM_TIME_ZONE"][0]);
         }
 
         [Fact]
@@ -187,7 +227,7 @@ namespace OopsAssistant.Tests
             var corrupted = fixture.CorruptedFrames;
             DeviceFixture.Fault("corrupt CODE_TypeSetParam");
             fixture.Form.Invoke((Action)(() => fixture.Device.CommitVariations(new Dictionary<Enum_parameterCode, object> { { Enum_parameterCode.PARAM_SMS_PASSWORD, "4321" } })));
-            DeviceFixture.Wait(() => fixture.Since(start).Any(a => a.Code == Enum_commandCode.COMMAND_GET), 20);
+            DeviceFixture.Wait(() => fixture.Since(start).Any(a => a.Code == Enum_commandCode.COMMAND_GET) && fixture.CorruptedFrames > corrupted, 20);
 
             Assert.Equal(corrupted + 1, fixture.CorruptedFrames);
             Assert.Equal("4321", fixture.Since(start).First(a => a.Code == Enum_commandCode.COMMAND_GET).DataObj);
@@ -206,6 +246,36 @@ namespace OopsAssistant.Tests
 
             lock (fixture.Unsupported) Assert.Equal(Enum_commandCode.CODE_UPDATE_PARAMETER_VALUE, fixture.Unsupported.Skip(unsupported).Single().Code);
             Assert.Equal(before, fixture.Since(start).First(a => a.Code == Enum_commandCode.COMMAND_GET).DataObj);
+        }
+
+        [Fact]
+        public void StatusPollShowsPositionLevelsBatteryAndImei()
+        {
+            var start = fixture.Count(a => true);
+            var shown = new[] { Enum_commandCode.MODULE_FIND, Enum_commandCode.MODULE_GSMLEVEL, Enum_commandCode.MODULE_SIGNAL, Enum_commandCode.BATTERY_LEVEL, Enum_commandCode.DEVICE_CALL };
+            fixture.Form.Invoke((Action)fixture.Device.AskDeviceVersion);
+            DeviceFixture.Wait(() => shown.All(code => fixture.Since(start).Any(a => a.Code == code)) && fixture.Since(start).Any(a => a.Code == Enum_commandCode.MODULE_IMEI && (string)a.DataObj != "INVALID"), 40);
+
+            var answers = fixture.Since(start);
+            Assert.Equal(3, ((string)answers.Last(a => a.Code == Enum_commandCode.MODULE_FIND).DataObj).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).Length);
+            Assert.InRange((int)answers.Last(a => a.Code == Enum_commandCode.MODULE_GSMLEVEL).DataObj, 1, 4);
+            Assert.Matches("^[0-9]{15}$", (string)answers.Last(a => a.Code == Enum_commandCode.MODULE_IMEI).DataObj);
+        }
+
+        [Fact]
+        public void BootloaderCommandTurnsTheDeviceIntoADfuDeviceUntilItRestarts()
+        {
+            var dfu = fixture.DfuConnections;
+            var serial = fixture.SerialConnections;
+            fixture.Form.Invoke((Action)fixture.Device.SendDFUCommand);
+            DeviceFixture.Wait(() => fixture.DfuConnections > dfu, 20);
+            Assert.Equal(EnumUSBStatus.DFU, fixture.Device.USBStatus);
+
+            var start = fixture.Count(a => true);
+            File.Delete(Path.Combine(DeviceFixture.State, "dfu"));
+            DeviceFixture.Wait(() => fixture.Since(start).Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= DeviceFixture.PARAMETERS_ASKED, 60);
+            Assert.Equal(serial + 1, fixture.SerialConnections);
+            Assert.Equal(EnumUSBStatus.CONNECTED, fixture.Device.USBStatus);
         }
     }
 }
