@@ -13,12 +13,9 @@ using MetroFramework.Forms;
 using talribex.personal.hardware;
 using talribex.personal.hardware.Protocol;
 using System.ComponentModel;
-using talribex.personal.Controls.HelpTexts;
 using MetroFramework.Controls;
 using talribex.T_tools;
 using talribex.T_FTools.dev;
-using talribex.T_tools.Memory;
-using talribex.units;
 using System.Web.Script.Serialization;
 
 namespace talribex.personal
@@ -362,9 +359,9 @@ namespace talribex.personal
         private void PhoneContactButton2CallEnabled_eventHandler(object sender, EventArgs e)
         {
             foreach (var item in _phonebookDictionaryTbContact.Values.Where(item => item != sender))
-                item.SetFlagFromExternal(Enum_configFlags.CALLENABLED, false);
+                item.SetFlagFromExternal(Enum_configFlags.BUTTON_2_CALL, false);
             foreach (var item in _phonebookDictionaryTbContact.Values)
-                item.SetFlagFromExternal(Enum_configFlags.SMSENABLED, false);
+                item.SetFlagFromExternal(Enum_configFlags.BUTTON_2_SMS, false);
         }
         /// <summary>
         /// Mirror of the call handler: one SMS contact only, and the call role is cleared on all
@@ -373,9 +370,9 @@ namespace talribex.personal
         private void PhoneContactButton2SMSEnabled_eventHandler(object sender, EventArgs e)
         {
             foreach (var item in _phonebookDictionaryTbContact.Values.Where(item => item != sender))
-                item.SetFlagFromExternal(Enum_configFlags.SMSENABLED, false);
+                item.SetFlagFromExternal(Enum_configFlags.BUTTON_2_SMS, false);
             foreach (var item in _phonebookDictionaryTbContact.Values)
-                item.SetFlagFromExternal(Enum_configFlags.CALLENABLED, false);
+                item.SetFlagFromExternal(Enum_configFlags.BUTTON_2_CALL, false);
         }
 
         /// <summary>
@@ -385,23 +382,23 @@ namespace talribex.personal
         private void PhoneContactAutotestEnabled_eventHandler(object sender, EventArgs e)
         {
             foreach (var item in _phonebookDictionaryTbContact.Values.Where(item => item != sender))
-                item.SetFlagFromExternal(Enum_configFlags.TESTSENDENABLED, false);
+                item.SetFlagFromExternal(Enum_configFlags.AUTOTEST, false);
         }
         private void PhoneContactBatteryEnabled_eventHandler(object sender, EventArgs e)
         {
             foreach (var item in _phonebookDictionaryTbContact.Values.Where(item => item != sender))
-                item.SetFlagFromExternal(Enum_configFlags.LOWBATTSENDENABLED, false);
+                item.SetFlagFromExternal(Enum_configFlags.BATTERY, false);
         }
 
         private void pb_alarm_1_LowCreditSelectedEvent(object sender, EventArgs e)
         {
             foreach (var item in _phonebookDictionaryTbContact.Values.Where(item => item != sender))
-                item.SetFlagFromExternal(Enum_configFlags.LOWCREDITMESSAGEENABLED, false);
+                item.SetFlagFromExternal(Enum_configFlags.LOW_CREDIT, false);
         }
         private void pb_alarm_1_GeoFenceSelectedEvent(object sender, EventArgs e)
         {
             foreach (var item in _phonebookDictionaryTbContact.Values.Where(item => item != sender))
-                item.SetFlagFromExternal(Enum_configFlags.GEOFENCEMESSAGEENABLED, false);
+                item.SetFlagFromExternal(Enum_configFlags.GEOFENCE, false);
         }
 
         private void pb_alarm_12_GeoFenceClickedEvent(object sender, EventArgs e)

@@ -13,7 +13,6 @@ using talribex.T_tools;
 using talribex.dfu;
 
 using talribex.personal.Controls;
-using talribex.personal.enums;
 using talribex.personal.hardware;
 
 using Talribex.Update;
@@ -220,14 +219,14 @@ namespace talribex.personal
 
             // The label and the geofence control are both updated on every trackbar move. The
             // setting is only stored to disk by butt_appSettingsSave_Click.
-            geoCoordinatesControl.SetSetting(GeofenceControl.Enum_settings.inOutDistance, mtrack_inoutdistance.Value);
+            geoCoordinatesControl.SetSetting(GeofenceControl.Enum_settings.FENCE_INNER_OUTER_DISTANCE, mtrack_inoutdistance.Value);
         }
 
         private void metroTrackBar2_ValueChanged(object sender, EventArgs e)
         {
             lbl_minFence.Text = mtrack_minumumFenceSize.Value.ToString();
 
-            geoCoordinatesControl.SetSetting(GeofenceControl.Enum_settings.minimumFence, mtrack_minumumFenceSize.Value);
+            geoCoordinatesControl.SetSetting(GeofenceControl.Enum_settings.MINIMUM_INNER_SIDE_SIZE, mtrack_minumumFenceSize.Value);
         }
 
         private void mTog_showOuterArea_CheckedChanged(object sender, EventArgs e)
@@ -238,7 +237,7 @@ namespace talribex.personal
         {
             // CheckStateChanged is the handler that applies the setting, while the CheckedChanged
             // handler does nothing.
-            geoCoordinatesControl.SetSetting(GeofenceControl.Enum_settings.showPerimeter, mTog_showOuterArea.Checked);
+            geoCoordinatesControl.SetSetting(GeofenceControl.Enum_settings.SHOW_OUTER_FENCE, mTog_showOuterArea.Checked);
         }
 
         private void butt_appSettingsSave_Click(object sender, EventArgs e)
@@ -654,7 +653,7 @@ namespace talribex.personal
                 case Enum_testMode.ALARM_BUTTON:
                     // The alarm, fall and motion tests differ only in the flag they pass. Each
                     // sequence dialog is modal and is disposed as soon as it closes.
-                    using (var sequence = new TestSequence(sequenceTitle, Enum_configFlags.ALARM_BUTTON, numbers, contacts, param_alarm_recallTimeout.Value, param_alarm_timeBetweenCalls.Value, param_alarm_callRepeat.Value, param_smsTimes.Value, param_alarm_minCalls.Value))
+                    using (var sequence = new TestSequence(sequenceTitle, Enum_configFlags.BUTTON_1, numbers, contacts, param_alarm_recallTimeout.Value, param_alarm_timeBetweenCalls.Value, param_alarm_callRepeat.Value, param_smsTimes.Value, param_alarm_minCalls.Value))
                     {
                         sequence.ShowDialog();
                     }

@@ -15,7 +15,6 @@ using talribex.personal.hardware.Protocol;
 using talribex.personal.Internationalization;
 using talribex.T_controls;
 using talribex.T_FTools.dev;
-using talribex.T_helper;
 using talribex.T_tools;
 
 namespace talribex.personal {
@@ -358,9 +357,9 @@ namespace talribex.personal {
 
 			Log.Info("Loading main interface...");
 
-			mtrack_inoutdistance.Value = (Int32)geoCoordinatesControl.GetSetting(GeofenceControl.Enum_settings.INOUTDISTANCE);
-			mtrack_minumumFenceSize.Value = (Int32)geoCoordinatesControl.GetSetting(GeofenceControl.Enum_settings.MINIMUMSIZE);
-			mTog_showOuterArea.Checked = (Boolean)geoCoordinatesControl.GetSetting(GeofenceControl.Enum_settings.SHOWOUTSIDE);
+			mtrack_inoutdistance.Value = (Int32)geoCoordinatesControl.GetSetting(GeofenceControl.Enum_settings.FENCE_INNER_OUTER_DISTANCE);
+			mtrack_minumumFenceSize.Value = (Int32)geoCoordinatesControl.GetSetting(GeofenceControl.Enum_settings.MINIMUM_INNER_SIDE_SIZE);
+			mTog_showOuterArea.Checked = (Boolean)geoCoordinatesControl.GetSetting(GeofenceControl.Enum_settings.SHOW_OUTER_FENCE);
 			}
 
 		/// <summary>

@@ -7,9 +7,7 @@ using LBSoft.IndustrialCtrls.Leds;
 using MetroFramework;
 using MetroFramework.Controls;
 using talribex.T_FTools.dev;
-using talribex.personal.behaviour;
 using talribex.personal.Controls;
-using talribex.RestCore;
 #pragma warning disable 1591
 
 namespace talribex.personal
@@ -294,6 +292,7 @@ namespace talribex.personal
         /// </summary>
         public event EventHandler RestartApplicationEvent;
 
+#if TRACK // the tracking code of another product: nothing calls it, and its types are not here
         /// <summary>
         ///     Enable / Disable the Track tab
         /// </summary>
@@ -487,6 +486,7 @@ namespace talribex.personal
                 updateCoordinatesList();
             }
         }
+#endif
 
     }
 }

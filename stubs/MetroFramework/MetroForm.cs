@@ -33,6 +33,21 @@ namespace MetroFramework.Forms
             set { style = value; Invalidate(); }
         }
 
+        /// <summary>
+        /// Brings the form back in front of the user: restores it when minimized, puts it on top and
+        /// gives it the focus.
+        /// </summary>
+        public void FocusMe()
+        {
+            if (IsDisposed)
+                return;
+            if (WindowState == FormWindowState.Minimized)
+                WindowState = FormWindowState.Normal;
+            BringToFront();
+            Activate();
+            Focus();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -1,0 +1,31 @@
+#!/bin/sh
+# Starts the program with its stand-ins: builds it if needed, starts the simulated device on
+# /dev/ttyACM0 (stubs/device) and the update server (stubs/update-server.py), then runs the
+# program with Mono, on the display in $DISPLAY or else under xvfb-run. Arguments go to the
+# program (e.g. /showmeconsole /loglevel=4 /multi). Set OOPS_NO_DEVICE=1 to start with no device
+# plugged, OOPS_DEVICE_VERSION to choose the simulated firmware version. Needs root (the port and
+# /etc/hosts).
+set -e
+here=$(cd "$(dirname "$0")" && pwd)
+exe="$here/app/bin/Debug/net48/OopsAssistant.exe"
+
+dotnet build "$here/app/OopsAssistant.csproj" -nologo -v q >/dev/null
+sh "$here/stubs/device/device.sh" build
+if [ -z "$OOPS_NO_DEVICE" ]; then
+    sh "$here/stubs/device/device.sh" start "${OOPS_DEVICE_VERSION:-1300}"
+fi
+/usr/bin/python3 "$here/stubs/update-server.py" start >/dev/null
+
+stop() {
+    sh "$here/stubs/device/device.sh" stop
+    /usr/bin/python3 "$here/stubs/update-server.py" stop >/dev/null 2>&1 || true
+}
+trap stop EXIT INT TERM
+
+export LD_PRELOAD="$here/stubs/device/build/libttyshim.so" MONO_IOMAP=all
+cd "$(dirname "$exe")"
+if [ -n "$DISPLAY" ]; then
+    mono "$exe" "$@"
+else
+    xvfb-run -a -s "-screen 0 1280x800x24" mono "$exe" "$@"
+fi
