@@ -203,7 +203,7 @@ namespace talribex.personal
 
                     // Only the first result's formatted address is shown; an empty results array
                     // leaves the label as it was.
-                    if (((object[])json["results"]).Length != 0)
+                    if (((System.Collections.ICollection)json["results"]).Count != 0)
                         lbl_mapAddress.Text = json["results"][0]["formatted_address"];
                 }
             }

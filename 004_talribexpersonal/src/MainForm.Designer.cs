@@ -1166,6 +1166,7 @@ namespace talribex.personal
             // tb_number_1
             // 
             this.tb_number_1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_1.AllowEmpty = true;
             this.tb_number_1.Name = "tb_number_1";
             this.tb_number_1.TabIndex = 2;
             this.tb_number_1.Tag = "PARAM_TELEPHONE_NUMBER_1";
@@ -1206,6 +1207,7 @@ namespace talribex.personal
             // tb_number_2
             // 
             this.tb_number_2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_2.AllowEmpty = true;
             this.tb_number_2.Name = "tb_number_2";
             this.tb_number_2.TabIndex = 6;
             this.tb_number_2.Tag = "PARAM_TELEPHONE_NUMBER_2";
@@ -1246,6 +1248,7 @@ namespace talribex.personal
             // tb_number_3
             // 
             this.tb_number_3.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_3.AllowEmpty = true;
             this.tb_number_3.Name = "tb_number_3";
             this.tb_number_3.TabIndex = 10;
             this.tb_number_3.Tag = "PARAM_TELEPHONE_NUMBER_3";
@@ -1286,6 +1289,7 @@ namespace talribex.personal
             // tb_number_4
             // 
             this.tb_number_4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_4.AllowEmpty = true;
             this.tb_number_4.Name = "tb_number_4";
             this.tb_number_4.TabIndex = 14;
             this.tb_number_4.Tag = "PARAM_TELEPHONE_NUMBER_4";
@@ -1326,6 +1330,7 @@ namespace talribex.personal
             // tb_number_5
             // 
             this.tb_number_5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_5.AllowEmpty = true;
             this.tb_number_5.Name = "tb_number_5";
             this.tb_number_5.TabIndex = 18;
             this.tb_number_5.Tag = "PARAM_TELEPHONE_NUMBER_5";
@@ -1366,6 +1371,7 @@ namespace talribex.personal
             // tb_number_6
             // 
             this.tb_number_6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_6.AllowEmpty = true;
             this.tb_number_6.Name = "tb_number_6";
             this.tb_number_6.TabIndex = 22;
             this.tb_number_6.Tag = "PARAM_TELEPHONE_NUMBER_6";
@@ -1406,6 +1412,7 @@ namespace talribex.personal
             // tb_number_7
             // 
             this.tb_number_7.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_7.AllowEmpty = true;
             this.tb_number_7.Name = "tb_number_7";
             this.tb_number_7.TabIndex = 26;
             this.tb_number_7.Tag = "PARAM_TELEPHONE_NUMBER_7";
@@ -1446,6 +1453,7 @@ namespace talribex.personal
             // tb_number_8
             // 
             this.tb_number_8.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_8.AllowEmpty = true;
             this.tb_number_8.Name = "tb_number_8";
             this.tb_number_8.TabIndex = 30;
             this.tb_number_8.Tag = "PARAM_TELEPHONE_NUMBER_8";
@@ -1486,6 +1494,7 @@ namespace talribex.personal
             // tb_number_9
             // 
             this.tb_number_9.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_9.AllowEmpty = true;
             this.tb_number_9.Name = "tb_number_9";
             this.tb_number_9.TabIndex = 34;
             this.tb_number_9.Tag = "PARAM_TELEPHONE_NUMBER_9";
@@ -1526,6 +1535,7 @@ namespace talribex.personal
             // tb_number_10
             // 
             this.tb_number_10.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_10.AllowEmpty = true;
             this.tb_number_10.Name = "tb_number_10";
             this.tb_number_10.TabIndex = 38;
             this.tb_number_10.Tag = "PARAM_TELEPHONE_NUMBER_10";
@@ -1566,6 +1576,7 @@ namespace talribex.personal
             // tb_number_11
             // 
             this.tb_number_11.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_11.AllowEmpty = true;
             this.tb_number_11.Name = "tb_number_11";
             this.tb_number_11.TabIndex = 42;
             this.tb_number_11.Tag = "PARAM_TELEPHONE_NUMBER_11";
@@ -1606,6 +1617,7 @@ namespace talribex.personal
             // tb_number_12
             // 
             this.tb_number_12.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_number_12.AllowEmpty = true;
             this.tb_number_12.Name = "tb_number_12";
             this.tb_number_12.TabIndex = 46;
             this.tb_number_12.Tag = "PARAM_TELEPHONE_NUMBER_12";

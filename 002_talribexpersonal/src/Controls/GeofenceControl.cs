@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Device.Location;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,7 +19,7 @@ using MetroFramework.Controls;
 
 namespace talribex.personal.Controls
 {
-    public partial class GeofenceControl : MetroUserControl, iResettable
+    public partial class GeofenceControl : MetroUserControl, iResettable, iLockable
     {
         #region Constant and Readonly
         private const int FENCETOLLERANCE = 1;
@@ -566,12 +567,12 @@ namespace talribex.personal.Controls
             if (!manual_lon_1.IsValid || !manual_lat_1.IsValid || !manual_lat_2.IsValid || !manual_lon_2.IsValid)
                 return;
 
-            // Dots become commas so both are accepted under a culture whose decimal separator is a
-            // comma.
-            if (double.TryParse(manual_lat_1.Text.Replace('.', ','), out double lat_top) &&
-                double.TryParse(manual_lon_1.Text.Replace('.', ','), out double lon_left) &&
-                double.TryParse(manual_lat_2.Text.Replace('.', ','), out double lat_bottom) &&
-                double.TryParse(manual_lon_2.Text.Replace('.', ','), out double lon_right))
+            // Commas become dots so both are accepted, and the text is read the same in every
+            // culture.
+            if (double.TryParse(manual_lat_1.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double lat_top) &&
+                double.TryParse(manual_lon_1.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double lon_left) &&
+                double.TryParse(manual_lat_2.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double lat_bottom) &&
+                double.TryParse(manual_lon_2.Text.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double lon_right))
             {
                 map.SelectedArea = new RectLatLng(lat_top, lon_left, Math.Abs(lon_right - lon_left), Math.Abs(lat_bottom - lat_top));
                 // Zoom is set before the handler runs, because the handler clears SelectedArea.
