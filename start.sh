@@ -1,10 +1,11 @@
 #!/bin/sh
 # Starts the program with its stand-ins: builds it if needed, starts the simulated device on
-# /dev/ttyACM0 (stubs/device) and the update server (stubs/update-server.py), then runs the
-# program with Mono, on the display in $DISPLAY or else under xvfb-run. Arguments go to the
-# program (e.g. /showmeconsole /loglevel=4 /multi). Set OOPS_NO_DEVICE=1 to start with no device
-# plugged, OOPS_DEVICE_VERSION to choose the simulated firmware version. Needs root (the port and
-# /etc/hosts).
+# /dev/ttyACM0 (stubs/device), the update server (stubs/update-server.py) and the geocoding
+# service (stubs/geocoding-server.py), then runs the program with Mono, on the display in
+# $DISPLAY or else under xvfb-run. Arguments go to the program (e.g. /showmeconsole /loglevel=4
+# /multi). Set OOPS_NO_DEVICE=1 to start with no device plugged, OOPS_DEVICE_VERSION to choose
+# the simulated firmware version. Needs root (the port, /etc/hosts and the trusted certificate of
+# the geocoding service).
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
 exe="$here/app/bin/Debug/net48/OopsAssistant.exe"
@@ -15,10 +16,12 @@ if [ -z "$OOPS_NO_DEVICE" ]; then
     sh "$here/stubs/device/device.sh" start "${OOPS_DEVICE_VERSION:-1300}"
 fi
 /usr/bin/python3 "$here/stubs/update-server.py" start >/dev/null
+/usr/bin/python3 "$here/stubs/geocoding-server.py" start >/dev/null
 
 stop() {
     sh "$here/stubs/device/device.sh" stop
     /usr/bin/python3 "$here/stubs/update-server.py" stop >/dev/null 2>&1 || true
+    /usr/bin/python3 "$here/stubs/geocoding-server.py" stop >/dev/null 2>&1 || true
 }
 trap stop EXIT INT TERM
 
