@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using talribex.dfu;
 using Talribex.Update;
+using talribex.personal.hardware.Protocol;
 using Xunit;
 
 namespace OopsAssistant.Tests
@@ -53,14 +54,16 @@ namespace OopsAssistant.Tests
         }
     }
 
-    public class UpdateTests : IClassFixture<UpdateServer>
+    public class UpdateTests : IClassFixture<UpdateServer>, IClassFixture<DeviceFixture>
     {
         private readonly UpdateServer server;
+        private readonly DeviceFixture device;
         private readonly List<Enum_processMessage> messages = new List<Enum_processMessage>();
 
-        public UpdateTests(UpdateServer server)
+        public UpdateTests(UpdateServer server, DeviceFixture device)
         {
             this.server = server;
+            this.device = device;
         }
 
         private Updater NewUpdater(int port, string folder, string extension, Version current, bool prerelease)
@@ -119,24 +122,23 @@ namespace OopsAssistant.Tests
         }
 
         [Fact]
-        public void FirmwareIsWrittenIntoTheDeviceInDfuMode()
+        public void FirmwareWrittenInDfuModeComesBackAsTheDevicesVersion()
         {
-            var device = Path.Combine(Path.GetTempPath(), "oops-device-" + Guid.NewGuid());
-            Directory.CreateDirectory(device);
-            File.WriteAllText(Path.Combine(device, "bootloader"), "");
-            Environment.SetEnvironmentVariable("OOPS_DEVICE_DIR", device);
+            var dfuConnections = device.DfuConnections;
+            device.Form.Invoke((Action)device.Device.SendDFUCommand);
+            DeviceFixture.Wait(() => device.DfuConnections > dfuConnections, 20);
+            var start = device.Count(a => true);
             var codes = new List<Enum_DFUupdateMessage>();
             var dfu = new DFUFirmwareUpdate();
             dfu.OnFirmwareUpdateProgress += (sender, e) => codes.Add(e.Code);
 
             dfu.UpdateFirmware(server.FirmwareFile, true);
-            Environment.SetEnvironmentVariable("OOPS_DEVICE_DIR", null);
+            DeviceFixture.Wait(() => device.Since(start).Any(a => a.Code == Enum_commandCode.COMMAND_GET_FWVERSION), 30);
 
             Assert.Equal(Enum_DFUupdateMessage.PROGRAM_COMPLETED, codes.Last());
             Assert.Contains(Enum_DFUupdateMessage.ERASING_DEVICE, codes);
-            Assert.Equal("4400", File.ReadAllText(Path.Combine(device, "firmware-version")));
-            Assert.False(File.Exists(Path.Combine(device, "bootloader")));
-            Directory.Delete(device, true);
+            Assert.Contains(Enum_DFUupdateMessage.WRITING_DEVICE, codes);
+            Assert.Equal("4400", device.Since(start).First(a => a.Code == Enum_commandCode.COMMAND_GET_FWVERSION).DataObj);
         }
 
         [Fact]

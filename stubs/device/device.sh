@@ -30,7 +30,7 @@ stop() {
         while kill -0 "$pid" 2>/dev/null && [ $i -lt 50 ]; do sleep 0.1; i=$((i + 1)); done
         rm -f "$pidfile"
     fi
-    rm -f "$state/dfu" "$state/faults"
+    rm -f "$state/dfu" "$state/faults" "$state/firmware-version"
 }
 
 case "$1" in

@@ -9,7 +9,8 @@ sizes and limits of the program's own DeviceMemory table, stores what SetParam w
 it on GetParam, reports the firmware version given on its command line, computes its status
 answers (position, time, levels, battery, IMEI) and goes into bootloader (DFU) mode on that
 command: the serial port disappears and the marker file <state dir>/dfu stands for the DFU
-device until it is removed, when the device starts again.
+device until it is removed, when the device starts again, with the version in
+<state dir>/firmware-version if a firmware was written meanwhile.
 
 The numbers of the commands, answers and parameters are read from the program's enums, so the two
 sides share one numbering.
@@ -94,6 +95,7 @@ class Device:
         os.makedirs(args.state, exist_ok=True)
         self.serial_side = os.path.join(args.state, 'device-side')
         self.dfu_marker = os.path.join(args.state, 'dfu')
+        self.version_file = os.path.join(args.state, 'firmware-version')
         self.fault_file = os.path.join(args.state, 'faults')
         self.dump_file = os.path.join(args.state, 'memory')
         self.factory_reset()
@@ -297,6 +299,11 @@ class Device:
         self.unplug()
         while os.path.exists(self.dfu_marker):
             time.sleep(0.2)
+        # A firmware written meanwhile (stubs/usbdfu/DfuDevice.cs) left its version here.
+        if os.path.exists(self.version_file):
+            with open(self.version_file) as f:
+                self.args.version = f.read().strip()
+            os.remove(self.version_file)
         self.started = time.time()
         self.plug()
 

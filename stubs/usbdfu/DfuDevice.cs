@@ -5,11 +5,11 @@ using System.Text;
 
 // Stand-in for the USB DFU driver through which talribex.dfu talks to the device while it runs
 // its ST bootloader (USB 0483:DF11, DfuSe protocol). There is no USB device here: the simulated
-// device (stubs/device) is in DFU mode while the file "bootloader" exists in its state folder
+// device (stubs/device) is in DFU mode while the file "dfu" exists in its state folder
 // (environment variable OOPS_DEVICE_DIR, else <temp>/oops-device). This stand-in keeps the
 // device's flash in flash.bin there. Leave() writes the version of the firmware received (the
 // ASCII digits, NUL-terminated, at the start of the image) into "firmware-version" and deletes
-// "bootloader": the simulated device then comes back on its serial port with that version.
+// "dfu": the simulated device then comes back on its serial port with that version.
 namespace UsbDfu
 {
     public sealed class DfuDevice : IDisposable
@@ -36,7 +36,7 @@ namespace UsbDfu
             }
         }
 
-        private static string BootloaderFile => Path.Combine(StateFolder, "bootloader");
+        private static string BootloaderFile => Path.Combine(StateFolder, "dfu");
         private static string FlashFile => Path.Combine(StateFolder, "flash.bin");
         private static string VersionFile => Path.Combine(StateFolder, "firmware-version");
 
