@@ -92,10 +92,14 @@ namespace talribex.personal.hardware
             ExternalDataManager.SaveConfig(owner, items, notSupported);
         }
 
-        /// <summary>Puts the values of a file the user chooses in the controls.</summary>
+        /// <summary>Puts the values of a file the user chooses in the controls; nothing of a file that failed to load.</summary>
         public void LoadConfiguration(Form owner)
         {
-            ExternalDataManager.LoadConfig(owner, out Dictionary<Enum_parameterCode, string> loaded);
+            if (!ExternalDataManager.LoadConfig(owner, out Dictionary<Enum_parameterCode, string> loaded))
+            {
+                return;
+            }
+
             foreach (var pair in loaded)
             {
                 if (!items.TryGetValue(pair.Key, out DeviceMemoryItem item) || notSupported.Contains(pair.Key))

@@ -304,9 +304,9 @@ namespace talribex.personal.hardware
                 return converted;
                 }},
             {typeof(TimeZonesControl), (control, text, options)=> {
-                // Text must parse to 0..255, which is then reinterpreted as signed. For example,
+                // Text must parse to -128..255, which is then reinterpreted as signed. For example,
                 // "250" gives -6.
-                sbyte converted = (sbyte)Convert.ToByte(text);
+                sbyte converted = (sbyte)Convert.ToInt16(text);
                 (control as TimeZonesControl).Value = converted;
                 return converted;
                 }},

@@ -147,7 +147,7 @@ namespace talribex.personal.hardware
                     // The header is then cut at its first '\r', so only its first line is shown.
                     if (err.Length == Strings.LOAD_PARAM_MISSING.Length + 1)
                     {
-                        var lastIndexOf = Strings.LOAD_PARAM_MISSING.IndexOf('\r');
+                        var lastIndexOf = (Strings.LOAD_PARAM_MISSING + "\r").IndexOf('\r');
                         err.Remove(lastIndexOf, Strings.LOAD_PARAM_MISSING.Length - lastIndexOf);
                     }
 
@@ -159,6 +159,7 @@ namespace talribex.personal.hardware
                     TMetroMessageBox.Show(caller, String.Format("{0} {1}", Strings.LOADSUCCESS, dt.ToLongDateString()), Strings.LABEL_INFO, talribex.T_controls.MetroMsgBoxButtons.OK, talribex.T_controls.MetroMsgBoxIcon.Info);
                 }
                 ((MetroFramework.Forms.MetroForm)(object)caller).FocusMe();
+                return true;
             }
             catch (Exception ex)
             {
