@@ -19,7 +19,7 @@ fi
 /usr/bin/python3 "$here/stubs/geocoding-server.py" start >/dev/null
 
 stop() {
-    sh "$here/stubs/device/device.sh" stop
+    [ -n "$OOPS_NO_DEVICE" ] || sh "$here/stubs/device/device.sh" stop
     /usr/bin/python3 "$here/stubs/update-server.py" stop >/dev/null 2>&1 || true
     /usr/bin/python3 "$here/stubs/geocoding-server.py" stop >/dev/null 2>&1 || true
 }
