@@ -17,12 +17,14 @@ fi
 /usr/bin/python3 "$here/stubs/update-server.py" start >/dev/null
 
 stop() {
-    sh "$here/stubs/device/device.sh" stop
+    [ -n "$OOPS_NO_DEVICE" ] || sh "$here/stubs/device/device.sh" stop
     /usr/bin/python3 "$here/stubs/update-server.py" stop >/dev/null 2>&1 || true
 }
 trap stop EXIT INT TERM
 
 export LD_PRELOAD="$here/stubs/device/build/libttyshim.so" MONO_IOMAP=all
+# No sound card: a null sound output (stubs/sound/asound.conf) takes the program's sounds.
+[ -e /dev/snd ] || export ALSA_CONFIG_PATH="$here/stubs/sound/asound.conf"
 cd "$(dirname "$exe")"
 if [ -n "$DISPLAY" ]; then
     mono "$exe" "$@"
