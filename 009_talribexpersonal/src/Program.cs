@@ -62,8 +62,8 @@ namespace talribex.personal {
 			// T_StringAndArrayTools sees the same encoding.
 			T_StringAndArrayTools.EncodingMode = Encoding.GetEncoding("iso-8859-1");
             if (args.Length != 0) {
-				bool errorInCommand = false;
 				foreach (string commandLine in args) {
+					bool errorInCommand = false;
 					switch (commandLine) {
 						case CMD_PRERELEASE: {
 							bRelease = true;
@@ -160,11 +160,11 @@ namespace talribex.personal {
             using (Mutex mutex = new Mutex(false, "Global\\" + Application.ProductName)) {
                 // if you want your app to be limited to a single instance
                 // you can use this code and if it's not 'running' start...
-                if (!multiInstance && !mutex.WaitOne(0, false)) {
+                if (!multiInstance && !(mutex.WaitOne(0, false) && InstanceFileLock.Take(Application.ProductName))) {
                     // One retry after two seconds lets a copy that is still exiting, such as the
                     // old process after Application.Restart, let go of the mutex.
                     Thread.Sleep(2000);
-                    if (!mutex.WaitOne(0, false)) {
+                    if (!(mutex.WaitOne(0, false) && InstanceFileLock.Take(Application.ProductName))) {
                         isExisting = true;
                     }
                 }
