@@ -75,6 +75,7 @@ namespace talribex.personal {
 
 
 			_canGetPrerelease = prerelease;
+			_forceUpdate = forceUpdate;
 
 			// Ereditati
 			InitializeComponent();

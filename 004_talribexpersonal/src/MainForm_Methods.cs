@@ -465,7 +465,7 @@ namespace talribex.personal
                                         "exe",
                                         Assembly.GetExecutingAssembly().GetName().Version,
                                         _canGetPrerelease,
-                                        false);
+                                        _forceUpdate);
             {
                 _updater.ProcessMessageEvent += updater_DownloadMessageEvent;
                 _updater.PercentDownloadEvent += updater_percentDownloadEvent;

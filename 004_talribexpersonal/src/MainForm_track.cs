@@ -40,6 +40,7 @@ namespace talribex.personal
         /// </summary>
         private static bool Superpippo;
         private readonly bool _canGetPrerelease;
+        private readonly bool _forceUpdate;
         private readonly talribex.personal.hardware.DeviceMemory _myMemory;
         private talribex.personal.hardware.DeviceInterface _device;
         private Talribex.Update.Updater _firmwareDownloader;
