@@ -26,6 +26,8 @@ stop() {
 trap stop EXIT INT TERM
 
 export LD_PRELOAD="$here/stubs/device/build/libttyshim.so" MONO_IOMAP=all
+# No sound card: a null sound output (stubs/sound/asound.conf) takes the program's sounds.
+[ -e /dev/snd ] || export ALSA_CONFIG_PATH="$here/stubs/sound/asound.conf"
 cd "$(dirname "$exe")"
 if [ -n "$DISPLAY" ]; then
     mono "$exe" "$@"
