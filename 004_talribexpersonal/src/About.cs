@@ -106,9 +106,9 @@ namespace talribex.personal
 
             // English adds "/en", so site S opens as "S/en".
             if (this.language == EnumLanguage.ITALIAN)
-                Process.Start(String.Format("{0}", ApplicationMemory.PRODUCTOR_WEB_SITE));
+                SystemShell.Open(String.Format("{0}", ApplicationMemory.PRODUCTOR_WEB_SITE));
             else
-                Process.Start(String.Format("{0}", ApplicationMemory.PRODUCTOR_WEB_SITE) + "/en");
+                SystemShell.Open(String.Format("{0}", ApplicationMemory.PRODUCTOR_WEB_SITE) + "/en");
         }
 
         /// <summary>
@@ -126,9 +126,9 @@ namespace talribex.personal
 
             // English appends "/?lang=en", so page P opens as "P/?lang=en".
             if (this.language == EnumLanguage.ITALIAN)
-                Process.Start(ApplicationMemory.PRODUCT_WEB_PAGE);
+                SystemShell.Open(ApplicationMemory.PRODUCT_WEB_PAGE);
             else
-                Process.Start(String.Format("{0}", ApplicationMemory.PRODUCT_WEB_PAGE) + "/?lang=en");
+                SystemShell.Open(String.Format("{0}", ApplicationMemory.PRODUCT_WEB_PAGE) + "/?lang=en");
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace talribex.personal
         {
             Log.Info($"Sending mail to {ApplicationMemory.PRODUCTOR_INFO_MAIL}");
             // Hands the mailto: URI to the system's registered mail handler.
-            Process.Start($"mailto:{ApplicationMemory.PRODUCTOR_INFO_MAIL}");
+            SystemShell.Open($"mailto:{ApplicationMemory.PRODUCTOR_INFO_MAIL}");
         }
 
         /// <summary>

@@ -44,10 +44,7 @@ namespace talribex.personal
                 talribex.logger.Log.Info(string.Format("Showing location in map"));
                 // Process.Start with a URL opens the system default browser. The latitude and
                 // longitude labels are used as the two parts of the loc: query.
-                var mapUrl = string.Format("http://maps.google.com/maps?t=h&q=loc:{0},{1}&z=10", lbl_GPSlatitude.Text, lbl_GPSlongitude.Text);
-                // Mono's shell execution does not open URLs; xdg-open does.
-                if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + mapUrl + "\"");
-                else System.Diagnostics.Process.Start(mapUrl);
+                SystemShell.Open(string.Format("http://maps.google.com/maps?t=h&q=loc:{0},{1}&z=10", lbl_GPSlatitude.Text, lbl_GPSlongitude.Text));
             }
             else
             {

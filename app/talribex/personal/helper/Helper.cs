@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -70,7 +69,7 @@ namespace talribex.personal.helper
             if (list_documents.SelectedItem == null) return;
             var file = documents[(string)list_documents.SelectedItem];
             Log.Info($"Opening help document {file}");
-            Process.Start(file);
+            SystemShell.Open(file);
         }
     }
 }
