@@ -5,8 +5,9 @@ It is the far end of a serial line: socat links the port the program opens (/dev
 pty this simulator reads. It answers every command with the frame layout of the device
 (STX 0xA5, command, data length as uint16 LE, data, two's complement checksum), the first data
 byte of an answer being the result code. It keeps the parameter memory with the codes, types,
-sizes and limits of the program's own DeviceMemory table, stores what SetParam writes and returns
-it on GetParam, reports the firmware version given on its command line, computes its status
+sizes and limits of the program's own DeviceMemory table, filled as it leaves the factory (the
+table's defaults, a password, its serial number and country code), stores what SetParam writes and
+returns it on GetParam, reports the firmware version given on its command line, computes its status
 answers (position, time, levels, battery, IMEI) and goes into bootloader (DFU) mode on that
 command: the serial port disappears and the marker file <state dir>/dfu stands for the DFU
 device until it is removed, when the device starts again.
@@ -67,6 +68,15 @@ def read_table(params):
     return table
 
 
+def luhn(digits):
+    """The digits followed by their Luhn check digit."""
+    total = 0
+    for i, d in enumerate(reversed(digits)):
+        n = int(d) * (2 if i % 2 == 0 else 1)
+        total += n - 9 if n > 9 else n
+    return digits + str((10 - total % 10) % 10)
+
+
 def checksum(data):
     return (-sum(data)) & 0xFF
 
@@ -110,7 +120,10 @@ class Device:
         return bytes(size)
 
     def factory_reset(self):
-        self.memory = {code: self.encode(code, row[5]) for code, row in self.table.items()}
+        # what the factory puts in the memory besides the table's defaults
+        factory = {'PARAM_SMS_PASSWORD': self.args.password, 'PARAM_USB_SERIAL_NUMBER': luhn(self.args.serial),
+                   'PARAM_INTERNATIONAL_CODE': self.args.country}
+        self.memory = {code: self.encode(code, factory.get(row[0], row[5])) for code, row in self.table.items()}
         self.dump()
 
     def dump(self):
@@ -171,12 +184,7 @@ class Device:
         return max(3.4, 4.15 - self.uptime() / 3600.0 * 0.05)
 
     def imei(self):
-        digits = self.args.imei[:14]
-        total = 0
-        for i, d in enumerate(reversed(digits)):
-            n = int(d) * (2 if i % 2 == 0 else 1)
-            total += n - 9 if n > 9 else n
-        return digits + str((10 - total % 10) % 10)
+        return luhn(self.args.imei[:14])
 
     def status(self, name):
         now = datetime.datetime.now(datetime.timezone.utc)
@@ -332,6 +340,10 @@ def main():
     parser.add_argument('--state', default=state, help='folder of the DFU marker and the faults file')
     parser.add_argument('--build-date', default='2024-03-15', help='firmware build date (YYYY-MM-DD)')
     parser.add_argument('--imei', default='35693803123456', help='first 14 IMEI digits')
+    parser.add_argument('--password', default='1234', help='the device password (SMS password) it leaves the factory with')
+    parser.add_argument('--serial', default='1864042', help='serial number without its check digit: station, days of '
+                        'production since 2016-01-01 (3 digits), progressive number of that day (3 digits)')
+    parser.add_argument('--country', default='+39', help='international code of the country it is sold in')
     parser.add_argument('--iccid', default='8939100000000000001', help='ICCID of the SIM inside')
     parser.add_argument('--gsm-start', type=float, default=3.0, help='seconds the GSM module takes to start')
     parser.add_argument('--latitude', type=float, default=45.4642)
