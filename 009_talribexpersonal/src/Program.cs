@@ -98,8 +98,8 @@ namespace talribex.personal {
 					}
 
 					if (commandLine.StartsWith(CMD_FORCECOM)) {
-						// Example: /forcecom3 gives forceCom "COM3".
-						forceCom = "COM" + commandLine.Replace(CMD_FORCECOM, "");
+						// Example: /forcecom3 gives forceCom "COM3", on Linux the USB serial port /dev/ttyACM3.
+						forceCom = (Environment.OSVersion.Platform == PlatformID.Unix ? "/dev/ttyACM" : "COM") + commandLine.Replace(CMD_FORCECOM, "");
 						errorInCommand = false;
 					}
 
