@@ -961,7 +961,7 @@ namespace talribex.personal
             this.table_alarmDestLabels.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.table_alarmDestLabels.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.table_alarmDestLabels.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
-            this.table_alarmDestLabels.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
+            this.table_alarmDestLabels.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 190F));
             this.table_alarmDestLabels.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 58F));
             this.table_alarmDestLabels.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 58F));
             this.table_alarmDestLabels.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 58F));
@@ -1061,7 +1061,7 @@ namespace talribex.personal
             this.table_alarmDestLabels.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
             this.table_alarmDestLabels.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
             this.table_alarmDestLabels.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28F));
-            this.table_alarmDestLabels.Size = new System.Drawing.Size(988, 360);
+            this.table_alarmDestLabels.Size = new System.Drawing.Size(1058, 360);
             this.table_alarmDestLabels.TabIndex = 3;
             // 
             // hdr_phonenumber
@@ -1165,6 +1165,7 @@ namespace talribex.personal
             // 
             // tb_number_1
             // 
+            this.tb_number_1.AllowEmpty = true;
             this.tb_number_1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_1.Name = "tb_number_1";
             this.tb_number_1.TabIndex = 2;
@@ -1205,6 +1206,7 @@ namespace talribex.personal
             // 
             // tb_number_2
             // 
+            this.tb_number_2.AllowEmpty = true;
             this.tb_number_2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_2.Name = "tb_number_2";
             this.tb_number_2.TabIndex = 6;
@@ -1245,6 +1247,7 @@ namespace talribex.personal
             // 
             // tb_number_3
             // 
+            this.tb_number_3.AllowEmpty = true;
             this.tb_number_3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_3.Name = "tb_number_3";
             this.tb_number_3.TabIndex = 10;
@@ -1285,6 +1288,7 @@ namespace talribex.personal
             // 
             // tb_number_4
             // 
+            this.tb_number_4.AllowEmpty = true;
             this.tb_number_4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_4.Name = "tb_number_4";
             this.tb_number_4.TabIndex = 14;
@@ -1325,6 +1329,7 @@ namespace talribex.personal
             // 
             // tb_number_5
             // 
+            this.tb_number_5.AllowEmpty = true;
             this.tb_number_5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_5.Name = "tb_number_5";
             this.tb_number_5.TabIndex = 18;
@@ -1365,6 +1370,7 @@ namespace talribex.personal
             // 
             // tb_number_6
             // 
+            this.tb_number_6.AllowEmpty = true;
             this.tb_number_6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_6.Name = "tb_number_6";
             this.tb_number_6.TabIndex = 22;
@@ -1405,6 +1411,7 @@ namespace talribex.personal
             // 
             // tb_number_7
             // 
+            this.tb_number_7.AllowEmpty = true;
             this.tb_number_7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_7.Name = "tb_number_7";
             this.tb_number_7.TabIndex = 26;
@@ -1445,6 +1452,7 @@ namespace talribex.personal
             // 
             // tb_number_8
             // 
+            this.tb_number_8.AllowEmpty = true;
             this.tb_number_8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_8.Name = "tb_number_8";
             this.tb_number_8.TabIndex = 30;
@@ -1485,6 +1493,7 @@ namespace talribex.personal
             // 
             // tb_number_9
             // 
+            this.tb_number_9.AllowEmpty = true;
             this.tb_number_9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_9.Name = "tb_number_9";
             this.tb_number_9.TabIndex = 34;
@@ -1525,6 +1534,7 @@ namespace talribex.personal
             // 
             // tb_number_10
             // 
+            this.tb_number_10.AllowEmpty = true;
             this.tb_number_10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_10.Name = "tb_number_10";
             this.tb_number_10.TabIndex = 38;
@@ -1565,6 +1575,7 @@ namespace talribex.personal
             // 
             // tb_number_11
             // 
+            this.tb_number_11.AllowEmpty = true;
             this.tb_number_11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_11.Name = "tb_number_11";
             this.tb_number_11.TabIndex = 42;
@@ -1605,6 +1616,7 @@ namespace talribex.personal
             // 
             // tb_number_12
             // 
+            this.tb_number_12.AllowEmpty = true;
             this.tb_number_12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_12.Name = "tb_number_12";
             this.tb_number_12.TabIndex = 46;
