@@ -1,5 +1,6 @@
 // Stand-in for MetroFramework.Forms.MetroForm (the MetroFramework UI library is not served by any
-// package registry): a white Form with a strip in its style colour along the top edge.
+// package registry): a white Form with a strip in its style colour along the top edge, drawn without
+// the system's frame (its size is its client size) unless it is made not resizable.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -14,6 +15,7 @@ namespace MetroFramework.Forms
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
             BackColor = MetroPaint.BackColor;
+            FormBorderStyle = FormBorderStyle.None;
         }
 
         /// <summary>Whether the user may drag the window's size.</summary>
