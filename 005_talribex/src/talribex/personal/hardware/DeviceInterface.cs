@@ -706,7 +706,8 @@ namespace talribex.personal.hardware {
         }
 
         public void RequestImei() {
-            imeiRequested = true;
+            // The next status poll asks the IMEI again (AskStatus asks it while the flag is clear).
+            imeiRequested = false;
         }
 
         #endregion Private Methods
