@@ -127,7 +127,7 @@ namespace OopsAssistant.Tests
             File.Move(Path.Combine(State, "faults.new"), Path.Combine(State, "faults"));
         }
 
-        private static void Script(string arguments)
+        internal static void Script(string arguments)
         {
             using (var script = Process.Start(new ProcessStartInfo("sh", Path.Combine(Root, "stubs", "device", "device.sh") + " " + arguments) { UseShellExecute = false }))
             {
