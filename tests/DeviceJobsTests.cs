@@ -46,13 +46,19 @@ namespace OopsAssistant.Tests
             uiThread.SetApartmentState(ApartmentState.STA);
             uiThread.IsBackground = true;
             uiThread.Start();
-            ready.Wait();
+            Assert.True(ready.Wait(TimeSpan.FromSeconds(60)), "the window did not start");
             WaitForPassword();
         }
 
-        internal T Ui<T>(Func<T> read) => (T)Form.Invoke(read);
+        /// <summary>Runs on the window's thread; a window that stays busy (a box nobody answers) fails the test.</summary>
+        internal T Ui<T>(Func<T> read)
+        {
+            var call = Form.BeginInvoke(read);
+            Assert.True(call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)), "the window did not answer");
+            return (T)Form.EndInvoke(call);
+        }
 
-        internal void Ui(Action action) => Form.Invoke(action);
+        internal void Ui(Action action) => Ui(() => { action(); return 0; });
 
         /// <summary>A private field of the window (its controls, its state).</summary>
         internal T Get<T>(string field) => (T)typeof(MainForm).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
@@ -117,7 +123,7 @@ namespace OopsAssistant.Tests
 
         public void Dispose()
         {
-            Form.Invoke((Action)Form.Dispose);
+            Ui(Form.Dispose);
             stopping = true;
             uiThread.Join(5000);
             DeviceFixture.Script("stop");

@@ -89,7 +89,7 @@ namespace OopsAssistant.Tests
             uiThread.SetApartmentState(ApartmentState.STA);
             uiThread.IsBackground = true;
             uiThread.Start();
-            ready.Wait();
+            Assert.True(ready.Wait(TimeSpan.FromSeconds(60)), "the device's form did not start");
             Wait(() => Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= PARAMETERS_ASKED, 60);
         }
 
@@ -131,7 +131,7 @@ namespace OopsAssistant.Tests
         {
             using (var script = Process.Start(new ProcessStartInfo("sh", Path.Combine(Root, "stubs", "device", "device.sh") + " " + arguments) { UseShellExecute = false }))
             {
-                script.WaitForExit();
+                Assert.True(script.WaitForExit(180000), "device.sh " + arguments + " did not end");
                 Assert.Equal(0, script.ExitCode);
             }
         }
