@@ -248,10 +248,26 @@ namespace OopsAssistant.Tests
                 () => Stored("PARAM_TELEPHONE_NUMBER_1") == number && window.State == Enum_state.WORKING);
             DeviceFixture.Wait(() => window.Ui(() => Get<DeviceMemory>("_myMemory").GetVariation().Count) == 0, 10);
 
-            // The low credit limit, which the window shows but never reads, is written with the
-            // first commit, as every parameter not read is.
             var after = DeviceFixture.DeviceMemory();
-            Assert.Equal(new[] { "PARAM_TELEPHONE_NUMBER_1" }, after.Keys.Where(k => !after[k].SequenceEqual(before[k]) && k != "PARAM_CREDIT_ALARM_LIMIT"));
+            Assert.Equal(new[] { "PARAM_TELEPHONE_NUMBER_1" }, after.Keys.Where(k => !after[k].SequenceEqual(before[k])));
+        }
+
+        [Fact]
+        public void InvalidNumberShowsItsErrorAndNoKeepsItMarked()
+        {
+            window.Working();
+            var number = window.Ui(() => Get<PhoneTextControl>("tb_number_2"));
+            var stored = window.Ui(() => number.Text);
+
+            var boxes = window.Answering(Utility.ButtonCaption.Enum_button.No, () => {
+                number.Text = "12";
+                number.ForceValidationWithoutWarning();
+            });
+            var marked = window.Ui(() => number.BackColor);
+            window.Ui(() => number.Text = stored);
+
+            Assert.Equal(new[] { Strings.PHONE_ERROR }, boxes);
+            Assert.Equal(number.ErrorBackColor, marked);
         }
 
         [Fact]

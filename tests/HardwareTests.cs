@@ -25,7 +25,7 @@ namespace OopsAssistant.Tests
     /// </summary>
     public sealed class DeviceFixture : IDisposable
     {
-        internal const int PARAMETERS_ASKED = 86;
+        internal const int PARAMETERS_ASKED = 87;
         internal static readonly string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "..", "..", ".."));
         internal static readonly string State = Path.Combine(Path.GetTempPath(), "oops-device");
 

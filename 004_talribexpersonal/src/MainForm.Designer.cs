@@ -1167,6 +1167,7 @@ namespace talribex.personal
             // 
             this.tb_number_1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_1.AllowEmpty = true;
+            this.tb_number_1.UseCustomBackColor = true;
             this.tb_number_1.Name = "tb_number_1";
             this.tb_number_1.TabIndex = 2;
             this.tb_number_1.Tag = "PARAM_TELEPHONE_NUMBER_1";
@@ -1208,6 +1209,7 @@ namespace talribex.personal
             // 
             this.tb_number_2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_2.AllowEmpty = true;
+            this.tb_number_2.UseCustomBackColor = true;
             this.tb_number_2.Name = "tb_number_2";
             this.tb_number_2.TabIndex = 6;
             this.tb_number_2.Tag = "PARAM_TELEPHONE_NUMBER_2";
@@ -1249,6 +1251,7 @@ namespace talribex.personal
             // 
             this.tb_number_3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_3.AllowEmpty = true;
+            this.tb_number_3.UseCustomBackColor = true;
             this.tb_number_3.Name = "tb_number_3";
             this.tb_number_3.TabIndex = 10;
             this.tb_number_3.Tag = "PARAM_TELEPHONE_NUMBER_3";
@@ -1290,6 +1293,7 @@ namespace talribex.personal
             // 
             this.tb_number_4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_4.AllowEmpty = true;
+            this.tb_number_4.UseCustomBackColor = true;
             this.tb_number_4.Name = "tb_number_4";
             this.tb_number_4.TabIndex = 14;
             this.tb_number_4.Tag = "PARAM_TELEPHONE_NUMBER_4";
@@ -1331,6 +1335,7 @@ namespace talribex.personal
             // 
             this.tb_number_5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_5.AllowEmpty = true;
+            this.tb_number_5.UseCustomBackColor = true;
             this.tb_number_5.Name = "tb_number_5";
             this.tb_number_5.TabIndex = 18;
             this.tb_number_5.Tag = "PARAM_TELEPHONE_NUMBER_5";
@@ -1372,6 +1377,7 @@ namespace talribex.personal
             // 
             this.tb_number_6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_6.AllowEmpty = true;
+            this.tb_number_6.UseCustomBackColor = true;
             this.tb_number_6.Name = "tb_number_6";
             this.tb_number_6.TabIndex = 22;
             this.tb_number_6.Tag = "PARAM_TELEPHONE_NUMBER_6";
@@ -1413,6 +1419,7 @@ namespace talribex.personal
             // 
             this.tb_number_7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_7.AllowEmpty = true;
+            this.tb_number_7.UseCustomBackColor = true;
             this.tb_number_7.Name = "tb_number_7";
             this.tb_number_7.TabIndex = 26;
             this.tb_number_7.Tag = "PARAM_TELEPHONE_NUMBER_7";
@@ -1454,6 +1461,7 @@ namespace talribex.personal
             // 
             this.tb_number_8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_8.AllowEmpty = true;
+            this.tb_number_8.UseCustomBackColor = true;
             this.tb_number_8.Name = "tb_number_8";
             this.tb_number_8.TabIndex = 30;
             this.tb_number_8.Tag = "PARAM_TELEPHONE_NUMBER_8";
@@ -1495,6 +1503,7 @@ namespace talribex.personal
             // 
             this.tb_number_9.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_9.AllowEmpty = true;
+            this.tb_number_9.UseCustomBackColor = true;
             this.tb_number_9.Name = "tb_number_9";
             this.tb_number_9.TabIndex = 34;
             this.tb_number_9.Tag = "PARAM_TELEPHONE_NUMBER_9";
@@ -1536,6 +1545,7 @@ namespace talribex.personal
             // 
             this.tb_number_10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_10.AllowEmpty = true;
+            this.tb_number_10.UseCustomBackColor = true;
             this.tb_number_10.Name = "tb_number_10";
             this.tb_number_10.TabIndex = 38;
             this.tb_number_10.Tag = "PARAM_TELEPHONE_NUMBER_10";
@@ -1577,6 +1587,7 @@ namespace talribex.personal
             // 
             this.tb_number_11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_11.AllowEmpty = true;
+            this.tb_number_11.UseCustomBackColor = true;
             this.tb_number_11.Name = "tb_number_11";
             this.tb_number_11.TabIndex = 42;
             this.tb_number_11.Tag = "PARAM_TELEPHONE_NUMBER_11";
@@ -1618,6 +1629,7 @@ namespace talribex.personal
             // 
             this.tb_number_12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tb_number_12.AllowEmpty = true;
+            this.tb_number_12.UseCustomBackColor = true;
             this.tb_number_12.Name = "tb_number_12";
             this.tb_number_12.TabIndex = 46;
             this.tb_number_12.Tag = "PARAM_TELEPHONE_NUMBER_12";

@@ -560,6 +560,7 @@ namespace talribex.personal.hardware {
             AskParameter(1138, 0, Enum_parameterCode.PARAM_HW_ABILITATION_FLAGS);
             AskParameter(0, 0, Enum_parameterCode.PARAM_UART_DEBUG_FLAGS);
             AskParameter(0, 0, Enum_parameterCode.PARAM_ROOM_MONITOR);
+            AskParameter(0, 0, Enum_parameterCode.PARAM_CREDIT_ALARM_LIMIT);
             AskParameter(0, 0, Enum_parameterCode.PARAM_GPS_CYCLE_TRACK_SEARCH_PERIOD_MINUTES);
             // This parameter is asked twice in a row.
             AskParameter(0, 0, Enum_parameterCode.PARAM_GPS_CYCLE_TRACK_SEARCH_PERIOD_MINUTES);
