@@ -27,14 +27,13 @@ import argparse
 import json
 import math
 import os
-import signal
-import socket
 import ssl
 import subprocess
 import sys
-import time
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlparse
+
+import background
 
 HOST_NAME = "maps.googleapis.com"
 PORT = 443
@@ -152,14 +151,6 @@ def trust_certificate():
     return cert, key
 
 
-def map_host_name():
-    with open("/etc/hosts") as f:
-        if any(HOST_NAME in line.split("#")[0].split()[1:] for line in f):
-            return
-    with open("/etc/hosts", "a") as f:
-        f.write("127.0.0.1 %s\n" % HOST_NAME)
-
-
 def serve(port):
     Handler.places = load_places()
     context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
@@ -169,48 +160,14 @@ def serve(port):
     server.serve_forever()
 
 
-def running_pid():
-    try:
-        with open(RUN + ".pid") as f:
-            pid = int(f.read())
-        os.kill(pid, 0)
-        return pid
-    except (OSError, ValueError):
-        return None
-
-
 def start(args):
-    if running_pid():
+    if background.running_pid(RUN):
         print("geocoding server already running")
         return 0
-    map_host_name()
+    background.map_host_name(HOST_NAME)
     trust_certificate()
-    with open(RUN + ".log", "w") as log:
-        child = subprocess.Popen(["/usr/bin/python3", os.path.abspath(__file__), "serve", "--port", str(args.port)],
-                                 stdout=log, stderr=subprocess.STDOUT, start_new_session=True)
-    with open(RUN + ".pid", "w") as f:
-        f.write(str(child.pid))
-    for _ in range(100):
-        if child.poll() is not None:
-            break
-        try:
-            socket.create_connection(("127.0.0.1", args.port), timeout=1).close()
-            print("geocoding server on https://%s:%d" % (HOST_NAME, args.port))
-            return 0
-        except OSError:
-            time.sleep(0.1)
-    print(open(RUN + ".log").read(), file=sys.stderr)
-    stop(args)
-    return 1
-
-
-def stop(args):
-    pid = running_pid()
-    if pid:
-        os.kill(pid, signal.SIGTERM)
-    if os.path.exists(RUN + ".pid"):
-        os.remove(RUN + ".pid")
-    return 0
+    return background.start(["/usr/bin/python3", os.path.abspath(__file__), "serve", "--port", str(args.port)],
+                            RUN, args.port, "geocoding server on https://%s:%d" % (HOST_NAME, args.port))
 
 
 def main():
@@ -222,7 +179,7 @@ def main():
     if args.command == "start":
         return start(args)
     if args.command == "stop":
-        return stop(args)
+        return background.stop(RUN)
     serve(args.port)
     return 0
 

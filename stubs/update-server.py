@@ -22,13 +22,12 @@ start returns once the server accepts connections; its pid and log are <root>.pi
 """
 import argparse
 import os
-import signal
-import socket
 import struct
 import subprocess
 import sys
-import time
 import zlib
+
+import background
 
 HOST_NAME = "service.maker.example"
 # ProductSettings: UPDATE_PORT, UPDATE_USERNAME, UPDATE_PASSWORD and the two folders.
@@ -89,17 +88,6 @@ def prepare(root, software, firmware):
     make_dfu(firmware, os.path.join(folder, "oops_%d.dfu" % firmware))
 
 
-def map_host_name():
-    with open("/etc/hosts") as f:
-        if any(HOST_NAME in line.split("#")[0].split()[1:] for line in f):
-            return
-    try:
-        with open("/etc/hosts", "a") as f:
-            f.write("127.0.0.1 %s\n" % HOST_NAME)
-    except OSError as e:
-        print("cannot map %s to 127.0.0.1 in /etc/hosts: %s" % (HOST_NAME, e), file=sys.stderr)
-
-
 def serve(root, port):
     from pyftpdlib.authorizers import DummyAuthorizer
     from pyftpdlib.handlers import FTPHandler
@@ -110,51 +98,19 @@ def serve(root, port):
     FTPServer(("127.0.0.1", port), FTPHandler).serve_forever()
 
 
-def running_pid(root):
-    try:
-        with open(root + ".pid") as f:
-            pid = int(f.read())
-        os.kill(pid, 0)
-        return pid
-    except (OSError, ValueError):
-        return None
-
-
 def start(args):
     root = os.path.abspath(args.root)
-    if running_pid(root):
+    if background.running_pid(root):
         print("update server already running for %s" % root)
         return 0
-    map_host_name()
+    try:
+        background.map_host_name(HOST_NAME)
+    except OSError as e:
+        print("cannot map %s to 127.0.0.1 in /etc/hosts: %s" % (HOST_NAME, e), file=sys.stderr)
     prepare(root, args.software, args.firmware)
-    with open(root + ".log", "w") as log:
-        child = subprocess.Popen(["/usr/bin/python3", os.path.abspath(__file__), "serve", "--root", root,
-                                  "--port", str(args.port)],
-                                 stdout=log, stderr=subprocess.STDOUT, start_new_session=True)
-    with open(root + ".pid", "w") as f:
-        f.write(str(child.pid))
-    for _ in range(100):
-        if child.poll() is not None:
-            break
-        try:
-            socket.create_connection(("127.0.0.1", args.port), timeout=1).close()
-            print("update server on port %d serving %s" % (args.port, root))
-            return 0
-        except OSError:
-            time.sleep(0.1)
-    print(open(root + ".log").read(), file=sys.stderr)
-    stop(args)
-    return 1
-
-
-def stop(args):
-    root = os.path.abspath(args.root)
-    pid = running_pid(root)
-    if pid:
-        os.kill(pid, signal.SIGTERM)
-    if os.path.exists(root + ".pid"):
-        os.remove(root + ".pid")
-    return 0
+    return background.start(["/usr/bin/python3", os.path.abspath(__file__), "serve", "--root", root,
+                             "--port", str(args.port)],
+                            root, args.port, "update server on port %d serving %s" % (args.port, root))
 
 
 def main():
@@ -174,7 +130,7 @@ def main():
     if args.command == "start":
         return start(args)
     if args.command == "stop":
-        return stop(args)
+        return background.stop(os.path.abspath(args.root))
     if args.command == "serve":
         serve(args.root, args.port)
         return 0
