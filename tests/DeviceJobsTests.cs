@@ -25,28 +25,16 @@ namespace OopsAssistant.Tests
         /// <summary>The password the simulated device leaves the factory with.</summary>
         internal const string DEVICE_PASSWORD = "1234";
 
-        private readonly Thread uiThread;
-        private volatile bool stopping;
+        private readonly FormThread uiThread;
         internal MainForm Form;
 
         public MainWindowFixture()
         {
             DeviceFixture.Script("start");
-            var ready = new ManualResetEventSlim();
-            uiThread = new Thread(() => {
+            uiThread = new FormThread(() => {
                 ProductSettings.ApplySettings();
                 Form = new MainForm(new CultureInfo("en-US"), Customization.TALRIBEX, false, false, false, false, "", -1);
-                ready.Set();
-                while (!stopping)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(5);
-                }
-            });
-            uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.IsBackground = true;
-            uiThread.Start();
-            Assert.True(ready.Wait(TimeSpan.FromSeconds(60)), "the window did not start");
+            }, "the window");
             WaitForPassword();
         }
 
@@ -124,8 +112,7 @@ namespace OopsAssistant.Tests
         public void Dispose()
         {
             Ui(Form.Dispose);
-            stopping = true;
-            uiThread.Join(5000);
+            uiThread.Dispose();
             DeviceFixture.Script("stop");
         }
     }

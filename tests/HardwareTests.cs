@@ -29,8 +29,7 @@ namespace OopsAssistant.Tests
         internal static readonly string Root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "..", "..", "..", ".."));
         internal static readonly string State = Path.Combine(Path.GetTempPath(), "oops-device");
 
-        private readonly Thread uiThread;
-        private volatile bool stopping;
+        private readonly FormThread uiThread;
         internal Form Form;
         internal DeviceInterface Device;
         internal DeviceMemory Memory;
@@ -47,8 +46,7 @@ namespace OopsAssistant.Tests
         public DeviceFixture()
         {
             Script("start");
-            var ready = new ManualResetEventSlim();
-            uiThread = new Thread(() => {
+            uiThread = new FormThread(() => {
                 Form = new Form();
                 Memory = new DeviceMemory(CultureInfo.InvariantCulture);
                 DeviceId = new TextControl { Tag = "PARAM_TELEPHONE_ID_STRING" };
@@ -77,19 +75,7 @@ namespace OopsAssistant.Tests
                 Device.ReceivedCorruptedDataEvent += (s, e) => Interlocked.Increment(ref CorruptedFrames);
                 Device.CommandUnsupportedEvent += (s, e) => { lock (Unsupported) Unsupported.Add(e.Data); };
                 Device.Start();
-                ready.Set();
-                // A message loop that ends without Application.ExitThread, whose quit message Mono
-                // would leave to the thread that first used Windows Forms (another test's).
-                while (!stopping)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(5);
-                }
-            });
-            uiThread.SetApartmentState(ApartmentState.STA);
-            uiThread.IsBackground = true;
-            uiThread.Start();
-            Assert.True(ready.Wait(TimeSpan.FromSeconds(60)), "the device's form did not start");
+            }, "the device's form");
             Wait(() => Count(a => a.Code == Enum_commandCode.COMMAND_GET) >= PARAMETERS_ASKED, 60);
         }
 
@@ -139,9 +125,43 @@ namespace OopsAssistant.Tests
         public void Dispose()
         {
             Form.Invoke((Action)(() => { Device.Dispose(); Form.Dispose(); }));
-            stopping = true;
-            uiThread.Join(5000);
+            uiThread.Dispose();
             Script("stop");
+        }
+    }
+
+    /// <summary>
+    /// A test's own thread for its forms: it runs create, then a message loop that ends without
+    /// Application.ExitThread, whose quit message Mono would leave to the thread that first used
+    /// Windows Forms (another test's).
+    /// </summary>
+    internal sealed class FormThread : IDisposable
+    {
+        private readonly Thread thread;
+        private volatile bool stopping;
+
+        internal FormThread(Action create, string what)
+        {
+            var ready = new ManualResetEventSlim();
+            thread = new Thread(() => {
+                create();
+                ready.Set();
+                while (!stopping)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(5);
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Assert.True(ready.Wait(TimeSpan.FromSeconds(60)), what + " did not start");
+        }
+
+        public void Dispose()
+        {
+            stopping = true;
+            thread.Join(5000);
         }
     }
 
