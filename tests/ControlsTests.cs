@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MetroFramework.Controls;
@@ -86,10 +87,29 @@ namespace OopsAssistant.Tests
             Assert.Equal(DialogResult.Yes, answer);
         }
 
+        [Fact]
+        public void TMetroMessageBoxOpensCentredOverTheWindowOfItsCaller()
+        {
+            using (var window = new Form { StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(300, 200, 600, 400) })
+            using (var caller = new Panel { Dock = DockStyle.Fill })
+            {
+                window.Controls.Add(caller);
+                window.Show();
+                var box = Rectangle.Empty;
+                WhileClicking<MetroButton>(Utility.ButtonCaption.Enum_button.Ok,
+                    () => TMetroMessageBox.Show(caller, "Configuration saved", "Info", MetroMsgBoxButtons.OK, MetroMsgBoxIcon.Info),
+                    shown => box = shown.Bounds);
+
+                Assert.InRange(box.X + box.Width / 2, 600 - 30, 600 + 30);
+                Assert.InRange(box.Y + box.Height / 2, 400 - 30, 400 + 30);
+            }
+        }
+
         /// <summary>
-        /// Runs a modal box and, once it is open, clicks its button tagged with the given caption.
+        /// Runs a modal box and, once it is open, clicks its button tagged with the given caption
+        /// (after handing the box to <paramref name="seen"/>, when given).
         /// </summary>
-        private static DialogResult WhileClicking<TButton>(Utility.ButtonCaption.Enum_button caption, Func<DialogResult> show)
+        private static DialogResult WhileClicking<TButton>(Utility.ButtonCaption.Enum_button caption, Func<DialogResult> show, Action<Form> seen = null)
             where TButton : Button
         {
             var timer = new Timer { Interval = 100 };
@@ -100,6 +120,7 @@ namespace OopsAssistant.Tests
                     .FirstOrDefault(b => Equals(b.Tag, caption) && b.Visible);
                 if (button == null) return;
                 timer.Stop();
+                seen?.Invoke(button.FindForm());
                 button.PerformClick();
             };
             timer.Start();

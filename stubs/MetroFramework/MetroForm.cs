@@ -1,6 +1,8 @@
 // Stand-in for MetroFramework.Forms.MetroForm (the MetroFramework UI library is not served by any
 // package registry): a white Form with a strip in its style colour along the top edge, drawn without
-// the system's frame (its size is its client size) unless it is made not resizable.
+// the system's frame (its size is its client size) unless it is made not resizable, and its Text
+// as its title at the top left.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -55,6 +57,14 @@ namespace MetroFramework.Forms
             base.OnPaint(e);
             using (var brush = new SolidBrush(MetroPaint.StyleColor(style)))
                 e.Graphics.FillRectangle(brush, 0, 0, ClientSize.Width, 5);
+            using (var font = new Font("Segoe UI Light", 24f, GraphicsUnit.Pixel))
+                TextRenderer.DrawText(e.Graphics, Text, font, new Point(20, 20), MetroPaint.ForeColor);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            Invalidate();
         }
     }
 }

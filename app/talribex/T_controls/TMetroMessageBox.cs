@@ -18,20 +18,29 @@ namespace talribex.T_controls
             culture = newCulture;
         }
 
+        /// <summary>
+        /// A box owned by the form of <paramref name="owner"/> (a form, or a control on one), so
+        /// that it opens centred over that form.
+        /// </summary>
+        private static MetroMsgBox Box(IWin32Window owner)
+        {
+            return new MetroMsgBox(culture) { Owner = (owner as Control)?.FindForm() };
+        }
+
         public static DialogResult Show(IWin32Window owner, string message, string title, bool nodialog)
         {
-            return new MetroMsgBox(culture).Show(message, title, nodialog);
+            return Box(owner).Show(message, title, nodialog);
         }
 
         public static DialogResult Show(IWin32Window owner, string message, string title, MetroMsgBoxButtons buttons, MetroMsgBoxIcon icon, bool nodialog = false)
         {
-            return new MetroMsgBox(culture).Show(message, title, buttons, icon, nodialog);
+            return Box(owner).Show(message, title, buttons, icon, nodialog);
         }
 
         /// <summary>Five clicks on the icon call <paramref name="iconClickedFiveTimes"/>.</summary>
         public static DialogResult Show(IWin32Window owner, string message, string title, MetroMsgBoxButtons buttons, MetroMsgBoxIcon icon, EventHandler iconClickedFiveTimes, bool nodialog = false)
         {
-            return new MetroMsgBox(culture).Show(message, title, buttons, icon, iconClickedFiveTimes, nodialog);
+            return Box(owner).Show(message, title, buttons, icon, iconClickedFiveTimes, nodialog);
         }
 
         /// <summary>Asks a yes/no question with the warning icon; true only for Yes.</summary>
