@@ -151,6 +151,7 @@ namespace talribex.T_controls
 		{
 			try
 			{
+				coreWebView = CoreWebView2;
 				await coreWebView.ExecuteScriptAsync(string.Format(PackageContext.FreeDatabase(7090), factor));
 			}
 			catch (Exception ex)
