@@ -343,9 +343,9 @@ namespace talribex.T_controls
         /// </summary>
         public void Check(bool lightMode = false)
         {
-            // An enabled, empty box with AllowEmpty off is rejected before the CheckActive test
-            // and the rule, so an empty box fails even with checking turned off.
-            if (Enabled)
+            // An enabled, empty box with AllowEmpty off is rejected before the rule when checking
+            // is turned on.
+            if (Enabled && checkActive)
                 if (!AllowEmpty)
                     if (Text == string.Empty)
                     {
