@@ -347,6 +347,22 @@ namespace talribex.T_controls
 			}
 		}
 
+		/// <summary>
+		///     Rilascia le risorse utilizzate dal pulsante, compreso il timer del lampeggiamento.
+		/// </summary>
+		/// <param name="disposing">true per rilasciare anche le risorse gestite.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && blinkingTimer != null)
+			{
+				blinkingTimer.Stop();
+				blinkingTimer.Dispose();
+				blinkingTimer = null;
+			}
+
+			base.Dispose(disposing);
+		}
+
 		#region ResetXXXColor
 
 		/// <summary>
