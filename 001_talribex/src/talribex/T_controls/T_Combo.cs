@@ -72,8 +72,8 @@ namespace talribex.T_controls
 			foreach (object current in Items)
 			{
 				// The width is in pixels and uses the control's current Font and each item's
-				// ToString text.
-				int num2 = TextRenderer.MeasureText(current.ToString(), Font).Width;
+				// displayed text.
+				int num2 = TextRenderer.MeasureText(GetItemText(current), Font).Width;
 				if (num2 > num)
 				{
 					num = num2;
