@@ -233,8 +233,8 @@ namespace talribex.T_controls
                 int year;
                 // The year is clamped into the configured range so SelectedItem can find it, but
                 // the time picker below still receives the unclamped year.
-                if (this._selected_dateTime.Year > this.MaximumYearOnCombobox)
-                    year = this.MaximumYearOnCombobox;
+                if (this._selected_dateTime.Year >= this.MaximumYearOnCombobox)
+                    year = this.MaximumYearOnCombobox - 1;
                 else if (this._selected_dateTime.Year < this.MinimumYearOnCombobox)
                     year = this.MinimumYearOnCombobox;
                 else
