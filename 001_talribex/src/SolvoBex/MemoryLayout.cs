@@ -270,8 +270,8 @@ namespace SolvoBex
             // The width and height are one pixel less because DrawRectangle's right and bottom
             // edges would otherwise fall outside the client area.
             var rectangle1 = new Rectangle(new Point(0, 0), new Size(Width - 1, Height - 1));
-            var pen1 = new Pen(Consts.DEFAULT_COLOR);
-            graphics.DrawRectangle(pen1, rectangle1);
+            using (var pen1 = new Pen(Consts.DEFAULT_COLOR))
+                graphics.DrawRectangle(pen1, rectangle1);
         }
 
       

@@ -236,6 +236,8 @@ namespace talribex.T_controls
             }
 
 
+            p.Dispose();
+            b.Dispose();
             base.OnPaint(pe);
         }
 
