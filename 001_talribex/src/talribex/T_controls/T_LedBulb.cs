@@ -198,6 +198,7 @@ namespace talribex.T_controls
 
         public virtual void On()
         {
+            Blink(0);
             StateON_1 = true;
 
         }
@@ -210,7 +211,7 @@ namespace talribex.T_controls
         {
             // Painting goes into an offscreen bitmap that is copied in one draw, so the partial
             // layers are never shown.
-            Bitmap bitmap = new Bitmap(ClientRectangle.Width, ClientRectangle.Height);
+            using (Bitmap bitmap = new Bitmap(ClientRectangle.Width, ClientRectangle.Height))
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
                 graphics.SmoothingMode = SmoothingMode.HighQuality;
