@@ -159,12 +159,12 @@ namespace talribex.T_controls
         #region functions
 
         /// <summary>
-        /// Reports valid only when the box is disabled, or when it is empty and AllowEmpty is set.
-        /// In every other case it reports invalid. lightmode is not read.
+        /// Reports valid when the box is disabled, when its text is not empty, or when it is empty
+        /// and AllowEmpty is set. In every other case it reports invalid. lightmode is not read.
         /// </summary>
         public void Check(bool lightmode = false)
         {
-            if (!this._enabled || (this.AllowEmpty && this.Text == string.Empty))
+            if (!this._enabled || this.AllowEmpty || this.Text != string.Empty)
             {
                 OnValidEvent();
                 return;
