@@ -131,6 +131,11 @@ namespace talribex.T_controls
                 }
                 InvalidEvent?.Invoke(this, EventArgs.Empty);
             }
+            else if (!firstCheckFilter)
+            {
+                BackColor = ErrorBackColor;
+                ForeColor = ErrorForeColor;
+            }
         }
 
         protected virtual void SayOK()

@@ -209,10 +209,8 @@ namespace talribex.T_controls
 				BackColor = value ? vecchioBAckColor : vecchioBAckColorDisabled;
 				ForeColor = value ? vecchioForeColor : vecchioForeColorDisabled;
 
-				// Handlers run before the field changes, so reading Enabled inside EnabledChanged
-				// still returns the previous value.
-				EnabledChanged?.Invoke(this, new EventArgs());
 				enabled = value;
+				EnabledChanged?.Invoke(this, new EventArgs());
 			}
 		}
 

@@ -147,10 +147,8 @@ namespace talribex.T_controls
                     this.ForeColor = DisabledForeColor;
                 }
                 this.ReadOnly = !value;
-                // Raised before _enabled is updated, so handlers that read Enabled here still see
-                // the old value.
-                EnabledChanged?.Invoke(this, new EventArgs());
                 this._enabled = value;
+                EnabledChanged?.Invoke(this, new EventArgs());
             }
         }
 

@@ -158,8 +158,8 @@ namespace talribex.T_controls
 
                 ReadOnly = !value;
                 TabStop = value;
-                EnabledChanged?.Invoke(this, new EventArgs());
                 _isEnabled = value;
+                EnabledChanged?.Invoke(this, new EventArgs());
                 if (value)
                 {
                     Check();
@@ -251,6 +251,11 @@ namespace talribex.T_controls
                 }
                 //Rieseguo l'evento per richiamare la labstpOK su
                 InvalidEvent?.Invoke(this, EventArgs.Empty);
+            }
+            else if (!firstCheckFilter)
+            {
+                this.BackColor = ErrorBackColor;
+                this.ForeColor = ErrorForeColor;
             }
         }
 
