@@ -54,6 +54,10 @@ namespace OopsAssistant.Tests
                 Assert.Equal(Bits(Enum_configFlags.BATTERY), contact.GetConfiguration());
                 contact.ParseConfiguration(contact.GetConfiguration());
                 Assert.Equal(Enum_CallMode.ONLY_OPTIONS, contact.CallMode);
+
+                // Choosing "not set" turns the options off, and none of them is written.
+                contact.CallMode = Enum_CallMode.NOT_SET;
+                Assert.Equal(0u, contact.GetConfiguration());
             }
         }
 

@@ -238,7 +238,7 @@ namespace talribex.personal.Controls
         /// <summary>
         /// Runs both on user choice and on every CallMode assignment, since SetCombo changes the
         /// index. NOT_SET and ONLY_OPTIONS switch off and disable the main alarm toggles; NOT_SET
-        /// also turns the option leds off without clearing their flags.
+        /// also turns the option leds off and clears their flags.
         /// </summary>
         private void combo_mode_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -267,13 +267,13 @@ namespace talribex.personal.Controls
             if (CallMode == Enum_CallMode.NOT_SET)
             {
 
-                led_autotest.State = LBLed.LedState.Off;
-                led_bat.State = LBLed.LedState.Off;
-                led_butt2_call.State = LBLed.LedState.Off;
-                led_butt2_sms.State = LBLed.LedState.Off;
-                led_lowCredit.State = LBLed.LedState.Off;
-                led_roomMonitor.State = LBLed.LedState.Off;
-                led_geofence.State = LBLed.LedState.Off;
+                SetFlagFromExternal(Enum_configFlags.AUTOTEST, false);
+                SetFlagFromExternal(Enum_configFlags.BATTERY, false);
+                SetFlagFromExternal(Enum_configFlags.BUTTON_2_CALL, false);
+                SetFlagFromExternal(Enum_configFlags.BUTTON_2_SMS, false);
+                SetFlagFromExternal(Enum_configFlags.LOW_CREDIT, false);
+                SetFlagFromExternal(Enum_configFlags.ROOM_MONITOR, false);
+                SetFlagFromExternal(Enum_configFlags.GEOFENCE, false);
             }
 
         }
