@@ -12,7 +12,7 @@ namespace talribex.personal.Controls
     public class TrackControlHide : BaseControl, iResettable
     {
         /// <summary>
-        /// Full int range by default, so nothing is clamped until limits are set.
+        /// Taken from the trackbar's own range at construction, so input is clamped before limits are set.
         /// </summary>
         private int _maxLevel = int.MaxValue;
         private int _minLevel = int.MinValue;
@@ -25,6 +25,8 @@ namespace talribex.personal.Controls
         public TrackControlHide()
         {
             InitializeComponent();
+            _maxLevel = mTrack.Maximum;
+            _minLevel = mTrack.Minimum;
         }
 
         /// <summary>
@@ -208,7 +210,7 @@ namespace talribex.personal.Controls
         {
             //Changes Watermark based on new Max / Min
             mtb_val.WaterMark = String.Format("{0} - {1}", _minLevel, _maxLevel);
-            // Length counts the minus sign: -50 to 100 gives 3, the defaults give 11.
+            // Length counts the minus sign: -50 to 100 gives 3.
             mtb_val.MaxLength = Math.Max(_minLevel.ToString().Length, _maxLevel.ToString().Length);
         }
 
