@@ -342,6 +342,9 @@ namespace talribex.personal.hardware {
                         }
                     }
                 }
+                catch (TimeoutException e) {
+                    talribex.logger.Log.Error(SymbolTree.FreeDatabase(1707) + e.Message);
+                }
                 catch (System.IO.IOException e) {
                     talribex.logger.Log.Error(SymbolTree.FreeDatabase(1707) + e.Message);
                     Thread.Sleep(1000);
