@@ -28,6 +28,11 @@ namespace talribex.T_tools {
         private DateTime m_startTime;
 
         /// <summary>
+        /// Whether events should keep being generated.
+        /// </summary>
+        private volatile bool m_enabled;
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="ClockTimer"/> class.
         /// </summary>
         /// <param name="timeout">Interval on which to raise events.</param>
@@ -75,7 +80,9 @@ namespace talribex.T_tools {
 
             // Runs after the listeners return, so their run time is already part of the elapsed
             // time measured.
-            RestartTimer();
+            if (m_enabled) {
+                RestartTimer();
+            }
         }
 
         /// <summary>
@@ -85,6 +92,7 @@ namespace talribex.T_tools {
             m_timer.Stop();
             // Ticks are aligned to this moment: the first comes one interval after Start.
             m_startTime = DateTime.Now;
+            m_enabled = true;
             m_timer.Interval = m_interval;
             m_timer.Start();
         }
@@ -97,6 +105,7 @@ namespace talribex.T_tools {
             m_timer.Stop();
             // The first tick comes at value; later ticks are aligned to it.
             this.m_startTime = value;
+            m_enabled = true;
             m_timer.Interval = (value - DateTime.Now).TotalMilliseconds;
             m_timer.Start();
         }
@@ -105,6 +114,7 @@ namespace talribex.T_tools {
         /// Stops generating events.
         /// </summary>
         public void Stop() {
+            m_enabled = false;
             m_timer.Stop();
         }
     }
