@@ -23,7 +23,10 @@ namespace talribex.T_tools.Crypto
             // The result is uppercase hex pairs split by dashes, e.g. "AB-CD-...".
             // StringToByteArray sets which bytes are hashed, so the same text hashes alike only if
             // that conversion stays the same.
-            return System.BitConverter.ToString(hashInizializer.ComputeHash(input.StringToByteArray()));
+            lock (hashInizializer)
+            {
+                return System.BitConverter.ToString(hashInizializer.ComputeHash(input.StringToByteArray()));
+            }
         }
     }
 }
