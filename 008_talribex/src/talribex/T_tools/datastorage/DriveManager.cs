@@ -65,6 +65,7 @@ namespace talribex.T_tools.datastorage
                     // asks on standard input.
                     formatProcess.StandardInput.WriteLine(); /* for answering yes/no prompts */
                 /* feed input stream */
+                formatProcess.StandardOutput.ReadToEnd();
                 formatProcess.WaitForExit();
 
             }
