@@ -74,8 +74,13 @@ namespace talribex.T_tools.network
 
         private void OnDownloadPercentEvent(long byteTransferred, long totalBytes)
         {
-            // Percent is rounded, so 512 of 1024 bytes gives 50; a totalBytes of zero gives
-            // infinity or NaN, which Convert.ToInt32 rejects with an exception.
+            // Percent is rounded, so 512 of 1024 bytes gives 50; a totalBytes of zero raises no
+            // event, since no percentage can be computed.
+            if (totalBytes == 0)
+            {
+                return;
+            }
+
             DownloadPercentEvent?.Invoke(this, Convert.ToInt32(((byteTransferred * 100.0) / totalBytes)));
         }
 
@@ -212,9 +217,7 @@ namespace talribex.T_tools.network
 
                     using (var ftpStreamX = ftpService.OpenRead(locationRemote))
                     {
-                        // The stream length is used as the file buffer size; a length above int
-                        // range would overflow the cast.
-                        using (var destStreamX = File.Create(locationLocal, (int) ftpStreamX.Length))
+                        using (var destStreamX = File.Create(locationLocal, 8 * 1024))
                         {
                             var bufferX = new byte[8 * 1024];
                             long totalByteRead = 0;
