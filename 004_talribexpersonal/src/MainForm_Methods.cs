@@ -473,7 +473,8 @@ namespace talribex.personal
                 Log.Info($"Checking for application update {(requestedByUser ? "requested by user" : "")}");
                 Task.Factory.StartNew(() =>
                 {
-                    Thread.CurrentThread.Name = $"{GetHashCode()} Software update thread";
+                    if (Thread.CurrentThread.Name == null)
+                        Thread.CurrentThread.Name = $"{GetHashCode()} Software update thread";
                     var checkResult = _updater.CheckUpdatePresence(out Version newVersion);
 
                     switch (checkResult)
@@ -603,7 +604,8 @@ namespace talribex.personal
                 MainForm owner = this;
                 Task.Factory.StartNew(() =>
                 {
-                    Thread.CurrentThread.Name = $"{GetHashCode()} Firmware update thread";
+                    if (Thread.CurrentThread.Name == null)
+                        Thread.CurrentThread.Name = $"{GetHashCode()} Firmware update thread";
                     Enum_updateType checkResult = _firmwareDownloader.CheckUpdatePresence(out Version newVersion);
 
                     switch (checkResult)

@@ -21,9 +21,10 @@ namespace talribex.T_tools.network
         /// </summary>
         private static void QueryWhoIs(object sender, string ip, string marker)
         {
-            // Setting the name a second time on the same thread throws, which the try below does
-            // not cover.
-            Thread.CurrentThread.Name = "MeWhosIs -> " + ip + "/" + marker;
+            // Setting the name a second time on the same thread throws, so a pooled thread keeps
+            // the name it was first given.
+            if (Thread.CurrentThread.Name == null)
+                Thread.CurrentThread.Name = "MeWhosIs -> " + ip + "/" + marker;
             using (WebClient w = new WebClient())
             {
                 try
@@ -41,7 +42,7 @@ namespace talribex.T_tools.network
                     };
                
                     string it;
-                    if (!(ip.Contains(":"))) { it = ip; }
+                    if (!(ip.Contains(":")) || ip.IndexOf(':') != ip.LastIndexOf(':')) { it = ip; }
                     else
                     {
                         it = ip.Substring(0, ip.IndexOf(":", StringComparison.Ordinal));
@@ -65,7 +66,7 @@ namespace talribex.T_tools.network
                 return null;
             }
 
-            if ((genericIp.Contains(":")))
+            if ((genericIp.Contains(":")) && genericIp.IndexOf(':') == genericIp.LastIndexOf(':'))
             {
                 return genericIp.Substring(0, genericIp.IndexOf(":", StringComparison.Ordinal));
             }
