@@ -75,6 +75,7 @@ namespace OopsAssistant.Tests
             Assert.Equal("Italy", T_CountryCodes.GetNameByCode("0039"));
             Assert.Equal("Italy", T_CountryCodes.GetByCode("+39", false).EnglishName);
             Assert.Null(T_CountryCodes.GetByCode("+999", false));
+            Assert.Equal("Cyprus", T_CountryCodes.GetNameByCode("+357"));
         }
 
         [Fact]

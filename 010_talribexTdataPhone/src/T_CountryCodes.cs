@@ -74,7 +74,7 @@ namespace talribex.T_data.Phone
                 new T_Country { Code = "+506", EnglishName = "Costa Rica" },
                 new T_Country { Code = "+385", EnglishName = "Croatia" },
                 new T_Country { Code = "+53", EnglishName = "Cuba" },
-                new T_Country { Code = "+537", EnglishName = "Cyprus" },
+                new T_Country { Code = "+357", EnglishName = "Cyprus" },
                 new T_Country { Code = "+420", EnglishName = "Czech Republic" },
                 new T_Country { Code = "+45", EnglishName = "Denmark" },
                 new T_Country { Code = "+253", EnglishName = "Djibouti" },
