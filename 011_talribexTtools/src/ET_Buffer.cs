@@ -118,7 +118,7 @@ namespace talribex.T_tools {
         /// 
         [UsedImplicitly]
 		public void Write (byte data) {
-			if (Count + 1 > _buffer.Length) {
+			if (Count + 1 >= _buffer.Length) {
 				throw new Exception (@"Buffer overflow");
 			}
 
@@ -140,7 +140,7 @@ namespace talribex.T_tools {
         /// 
         [UsedImplicitly]
         public void Write (byte[] arrayBytes) {
-			if (Count + arrayBytes.Length > _buffer.Length) {
+			if (Count + arrayBytes.Length >= _buffer.Length) {
 				throw new Exception (@"Buffer overflow");
 			}
 
@@ -172,7 +172,7 @@ namespace talribex.T_tools {
         public void Write (byte[] arrayBytes, int length) {
 			// length must not exceed arrayBytes.Length, otherwise Array.Copy throws
 			// ArgumentException.
-			if (Count + length > _buffer.Length) {
+			if (Count + length >= _buffer.Length) {
 				throw new Exception (@"Buffer overflow");
 			}
 
