@@ -116,6 +116,7 @@ namespace talribex.T_tools.network
         {
             // 4096 of 8192 bytes gives 50. Handlers run synchronously on the thread doing the
             // download.
+            if (totalCounts <= 0) return;
             DownloadPercentEvent?.Invoke(this, new GenericDataArgs<int>(Convert.ToInt32(count * 100.0 / totalCounts)));
         }
 
@@ -220,19 +221,19 @@ namespace talribex.T_tools.network
 
                     // File.Create overwrites any existing local file.
                     using (var inStream = ftpClient.OpenRead(remoteFile, FtpDataType.Binary))
-                    using (var writeStream = System.IO.File.Create(fileName, (int) inStream.Length))
+                    using (var writeStream = System.IO.File.Create(fileName, BUFFER_SIZE))
                     {
                         var bytesRead = new byte[BUFFER_SIZE];
                         long count = 0;
                         // The first event reports 0% before any data arrives.
-                        SendDownloadStep(count, (int) inStream.Length);
+                        SendDownloadStep(count, inStream.Length);
 
                         int read;
                         while ((read = inStream.Read(bytesRead, 0, bytesRead.Length)) > 0)
                         {
                             writeStream.Write(bytesRead, 0, read);
                             count += read;
-                            SendDownloadStep(count, (int) inStream.Length);
+                            SendDownloadStep(count, inStream.Length);
                         }
                         // The byte count is checked against the size GetFileSize reported before
                         // the transfer.
