@@ -46,7 +46,7 @@ namespace talribex.personal.hardware
         public DeviceInterface(IntPtr handle, int forcedVersion, string forceCOM, Control owner)
         {
             form = owner;
-            imeiOverride = forcedVersion;
+            versionOverride = forcedVersion;
 
             genericDevice = new Logic();
             genericDevice.DataToSendEvent += (sender, e) => OnSendData(sender, e.Data);

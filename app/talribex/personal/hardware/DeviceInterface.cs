@@ -27,7 +27,7 @@ namespace talribex.personal.hardware {
         private System.Timers.Timer answerTimeout;
         private short counter;
         private Logic genericDevice;
-        private readonly int imeiOverride;
+        private readonly int versionOverride;
         private bool imeiRequested;
         private bool disposedValue;
 
@@ -438,9 +438,9 @@ namespace talribex.personal.hardware {
 
         public void AskMainThings(uint actualVersion) {
             talribex.logger.Log.Info(SymbolTree.FreeDatabase(2877));
-            // When imeiOverride is positive it replaces the version the device reported, so every
+            // When versionOverride is positive it replaces the version the device reported, so every
             // version check below compares against the override instead.
-            this.actualVersion = imeiOverride <= 0 ? actualVersion : Convert.ToUInt32(imeiOverride);
+            this.actualVersion = versionOverride <= 0 ? actualVersion : Convert.ToUInt32(versionOverride);
             // Raises the request allowance from the single request used for the version query, so
             // the longer identification and parameter batch can be queued.
             genericDevice.MaxUncountedRequests = 9;
