@@ -276,70 +276,61 @@ namespace SolvoBex
 
 		private static int SoftLight(int baseValue, int blendValue)
 		{
-			float num = (float)baseValue / 255f;
-			float num2 = (float)blendValue / 255f;
-			if ((double)num2 < 0.5)
+			float baseLevel = baseValue / 255f;
+			float blendLevel = blendValue / 255f;
+			if (blendLevel < 0.5)
 			{
-				return (int)(((double)(2f * num * num2) + Math.Pow(num, 2.0) * (double)(1f - 2f * num2)) * 255.0);
+				return (int)((2f * baseLevel * blendLevel + Math.Pow(baseLevel, 2.0) * (1f - 2f * blendLevel)) * 255.0);
 			}
-			return (int)((Math.Sqrt(num) * (double)(2f * num2 - 1f) + (double)(2f * num * (1f - num2))) * 255.0);
+			return (int)((Math.Sqrt(baseLevel) * (2f * blendLevel - 1f) + 2f * baseLevel * (1f - blendLevel)) * 255.0);
 		}
 
 		public static Color FromRgbClamped(int red, int green, int blue)
 		{
-			int num = red;
-			if (num > 255)
+			if (red > 255)
 			{
-				num = 255;
+				red = 255;
 			}
-			if (num < 0)
+			if (red < 0)
 			{
-				num = 0;
+				red = 0;
 			}
-			int num2 = green;
-			if (num2 > 255)
+			if (green > 255)
 			{
-				num2 = 255;
+				green = 255;
 			}
-			if (num2 < 0)
+			if (green < 0)
 			{
-				num2 = 0;
+				green = 0;
 			}
-			int num3 = blue;
-			if (num3 > 255)
+			if (blue > 255)
 			{
-				num3 = 255;
+				blue = 255;
 			}
-			if (num3 < 0)
+			if (blue < 0)
 			{
-				num3 = 0;
+				blue = 0;
 			}
-			return Color.FromArgb(num, num2, num3);
+			return Color.FromArgb(red, green, blue);
 		}
 
 		public static Color Mix(Color first, Color second, int percent)
 		{
-			byte r = first.R;
-			int g = first.G;
-			int b = first.B;
-			int r2 = second.R;
-			int g2 = second.G;
-			int b2 = second.B;
-			int num = (int)((float)(int)r * ((float)percent / 100f) + (float)r2 * (1f - (float)percent / 100f));
-			int num2 = (int)((float)g * ((float)percent / 100f) + (float)g2 * (1f - (float)percent / 100f));
-			int num3 = (int)((float)b * ((float)percent / 100f) + (float)b2 * (1f - (float)percent / 100f));
-			return FromRgbClamped(num, num2, num3);
+			int red = (int)(first.R * (percent / 100f) + second.R * (1f - percent / 100f));
+			int green = (int)(first.G * (percent / 100f) + second.G * (1f - percent / 100f));
+			int blue = (int)(first.B * (percent / 100f) + second.B * (1f - percent / 100f));
+			return FromRgbClamped(red, green, blue);
 		}
 
 		public static int Overlay(int baseValue, int blendValue)
 		{
-			double num = (double)baseValue / 255.0;
-			double num2 = (double)blendValue / 255.0;
-			if (num < 0.5)
+			double baseLevel = baseValue / 255.0;
+			double blendLevel = blendValue / 255.0;
+			if (baseLevel < 0.5)
 			{
-				return (int)(2.0 * num * num2 * 255.0);
+				return (int)(2.0 * baseLevel * blendLevel * 255.0);
 			}
-			return (int)((1.0 - 2.0 * (1.0 - num) * (1.0 - num2)) * 255.0);
+			return (int)((1.0 - 2.0 * (1.0 - baseLevel) * (1.0 - blendLevel)) * 255.0);
 		}
 
 		public static Color OverlayBlend(Color baseColor, Color blendColor, int percent)
@@ -353,15 +344,9 @@ namespace SolvoBex
 
 		public static Color SoftLightBlend(Color baseColor, Color blendColor, int percent)
 		{
-			byte r = baseColor.R;
-			int g = baseColor.G;
-			int b = baseColor.B;
-			int r2 = blendColor.R;
-			int g2 = blendColor.G;
-			int b2 = blendColor.B;
-			int red = SoftLight(r, r2);
-			int green = SoftLight(g, g2);
-			int blue = SoftLight(b, b2);
+			int red = SoftLight(baseColor.R, blendColor.R);
+			int green = SoftLight(baseColor.G, blendColor.G);
+			int blue = SoftLight(baseColor.B, blendColor.B);
 			Color result = FromRgbClamped(red, green, blue);
 			return Mix(result, baseColor, percent);
 		}
