@@ -47,7 +47,7 @@ namespace OopsAssistant.Tests
                 var messages = new List<string>();
                 var form = WaitFor(() => {
                     // The unknown switch's box (001's message box) is answered like a user would.
-                    foreach (var box in OpenForms().Where(f => f.GetType().Name == "MemoryLayout" && f.Visible && f.Tag == null))
+                    foreach (var box in OpenForms().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible && f.Tag == null))
                     {
                         box.Tag = "seen";
                         box.Invoke((Action)(() => {

@@ -10,20 +10,20 @@ namespace SolvoBex
     /// Dialog that shows a heading in the top box and a read-only, multi-line block of text below
     /// it, closed by a single OK button.
     /// </summary>
-    class ResourceCollection : Form
+    class BigMessageBoxForm : Form
     {
         private System.ComponentModel.IContainer components;
         private T_Button okButton;
         private System.Windows.Forms.Panel panel;
-        private TextBox objectName;
-        private TextBox lineList;
+        private TextBox heading;
+        private TextBox body;
 
-        public ResourceCollection()
+        public BigMessageBoxForm()
         {
             InitializeComponent();
             // Runs after InitializeComponent because the controls do not exist before it.
             panel.BackColor = Consts.DEFAULT_COLOR;
-            objectName.ForeColor = Consts.DEFAULT_COLOR;
+            heading.ForeColor = Consts.DEFAULT_COLOR;
         }
 
         private void okButton_Click(object sender, EventArgs e)
@@ -35,10 +35,10 @@ namespace SolvoBex
         /// The first argument fills the body and the second fills the heading, which is the reverse
         /// of the order the fields are declared in.
         /// </summary>
-        public DialogResult ShowDialog(string lineList, string objectName)
+        public DialogResult ShowDialog(string body, string heading)
         {
-            this.objectName.Text = objectName;
-            this.lineList.Text = lineList;
+            this.heading.Text = heading;
+            this.body.Text = body;
             return this.ShowDialog();
         }
 
@@ -55,8 +55,8 @@ namespace SolvoBex
         {
             this.okButton = new talribex.T_controls.T_Button();
             this.panel = new System.Windows.Forms.Panel();
-            this.objectName = new System.Windows.Forms.TextBox();
-            this.lineList = new System.Windows.Forms.TextBox();
+            this.heading = new System.Windows.Forms.TextBox();
+            this.body = new System.Windows.Forms.TextBox();
             this.panel.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -90,35 +90,35 @@ namespace SolvoBex
             this.panel.Size = new System.Drawing.Size(566, 54);
             this.panel.TabIndex = 8;
             // 
-            // objectName
+            // heading
             // 
-            this.objectName.BackColor = System.Drawing.Color.White;
-            this.objectName.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.objectName.Dock = System.Windows.Forms.DockStyle.Top;
-            this.objectName.Font = new System.Drawing.Font("Consolas", 15F);
-            this.objectName.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.objectName.Location = new System.Drawing.Point(0, 0);
-            this.objectName.Name = "objectName";
-            this.objectName.ReadOnly = true;
-            this.objectName.Size = new System.Drawing.Size(566, 25);
-            this.objectName.TabIndex = 10;
-            this.objectName.Text = "ET Resource Collection";
-            this.objectName.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.heading.BackColor = System.Drawing.Color.White;
+            this.heading.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.heading.Dock = System.Windows.Forms.DockStyle.Top;
+            this.heading.Font = new System.Drawing.Font("Consolas", 15F);
+            this.heading.ImeMode = System.Windows.Forms.ImeMode.Off;
+            this.heading.Location = new System.Drawing.Point(0, 0);
+            this.heading.Name = "heading";
+            this.heading.ReadOnly = true;
+            this.heading.Size = new System.Drawing.Size(566, 25);
+            this.heading.TabIndex = 10;
+            this.heading.Text = "ET Resource Collection";
+            this.heading.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 
-            this.lineList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.body.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.lineList.BackColor = System.Drawing.Color.White;
-            this.lineList.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.lineList.Font = new System.Drawing.Font("Consolas", 8.25F);
-            this.lineList.HideSelection = false;
-            this.lineList.ImeMode = System.Windows.Forms.ImeMode.Off;
-            this.lineList.Location = new System.Drawing.Point(12, 31);
-            this.lineList.Multiline = true;
-            this.lineList.Name = "lineList";
-            this.lineList.ReadOnly = true;
-            this.lineList.Size = new System.Drawing.Size(542, 233);
-            this.lineList.TabIndex = 11;
-            this.lineList.Text = "ln";
+            this.body.BackColor = System.Drawing.Color.White;
+            this.body.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.body.Font = new System.Drawing.Font("Consolas", 8.25F);
+            this.body.HideSelection = false;
+            this.body.ImeMode = System.Windows.Forms.ImeMode.Off;
+            this.body.Location = new System.Drawing.Point(12, 31);
+            this.body.Multiline = true;
+            this.body.Name = "body";
+            this.body.ReadOnly = true;
+            this.body.Size = new System.Drawing.Size(542, 233);
+            this.body.TabIndex = 11;
+            this.body.Text = "ln";
             // 
             // InsertResColForm
             // 
@@ -127,8 +127,8 @@ namespace SolvoBex
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(566, 324);
-            this.Controls.Add(this.lineList);
-            this.Controls.Add(this.objectName);
+            this.Controls.Add(this.body);
+            this.Controls.Add(this.heading);
             this.Controls.Add(this.panel);
             this.Font = new System.Drawing.Font("Consolas", 8.25F);
             this.ForeColor = System.Drawing.Color.Black;

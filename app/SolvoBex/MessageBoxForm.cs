@@ -10,7 +10,7 @@ using static talribex.T_controls.Utility;
 namespace SolvoBex
 {
     // ReSharper disable once InconsistentNaming
-    internal sealed class MemoryLayout : Form
+    internal sealed class MessageBoxForm : Form
     {
         private readonly Label messageLabel;
         internal bool gb;
@@ -31,7 +31,7 @@ namespace SolvoBex
         #region constructors
 
         private const int CS_DROPSHADOW = 0x00020000;
-        internal MemoryLayout()
+        internal MessageBoxForm()
         {
             Font = new Font(Consts.T_MESSAGEBOX_FONT_NAME, Consts.T_MESSAGEBOX_TEXT_SIZE, FontStyle.Regular, Consts.syncObjectInitialized);
             FormBorderStyle = FormBorderStyle.None;

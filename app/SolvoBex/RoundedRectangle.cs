@@ -4,12 +4,12 @@ namespace SolvoBex {
     /// <summary>
     /// Builds rounded-rectangle outlines.
     /// </summary>
-    class ToolbarOptions {
+    class RoundedRectangle {
         /// <summary>
         /// Four corner arcs run clockwise from top-left, each diameter wide, then a line goes up
         /// the left edge.
         /// </summary>
-        public static GraphicsPath FreeDatabase(Rectangle rect, int diameter) {
+        public static GraphicsPath CreatePath(Rectangle rect, int diameter) {
             GraphicsPath path = new GraphicsPath();
             path.AddArc(rect.X, rect.Y, diameter, diameter, 180, 90);
             path.AddArc(rect.X + rect.Width - diameter, rect.Y, diameter, diameter, 270, 90);

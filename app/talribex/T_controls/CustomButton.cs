@@ -67,7 +67,7 @@ namespace talribex.T_controls
         {
             if (roundCorners == Corners.All && Width > CornerDiameter && Height > CornerDiameter)
             {
-                using (var outline = ToolbarOptions.FreeDatabase(new Rectangle(0, 0, Width, Height), CornerDiameter))
+                using (var outline = RoundedRectangle.CreatePath(new Rectangle(0, 0, Width, Height), CornerDiameter))
                 {
                     // Mono shapes a control only by closed figures: from the open outline the
                     // button would not show at all.

@@ -30,7 +30,7 @@ namespace talribex.T_controls
         {
             // A new form is created for every call and disposed when the using block ends; the
             // result is computed before disposal because the return expression is evaluated first.
-            using (MemoryLayout fm = new MemoryLayout())
+            using (MessageBoxForm fm = new MessageBoxForm())
             {
                 // Window flags are set before the form is shown so they are already in force when
                 // it first appears; TopMost keeps it above other windows, including other
@@ -54,7 +54,7 @@ namespace talribex.T_controls
         public static DialogResult Show(string message, string title)
         {
             // Same sequence as the one-argument overload, with the title passed through as well.
-            using (MemoryLayout fm = new MemoryLayout())
+            using (MessageBoxForm fm = new MessageBoxForm())
             {
                 fm.TopLevel = true;
                 fm.TopMost = true;
@@ -72,7 +72,7 @@ namespace talribex.T_controls
         public static DialogResult Show(string message, string title, T_MsgBoxButtons buttons)
         {
             // Same sequence, passing the button set chosen by the caller.
-            using (MemoryLayout fm = new MemoryLayout())
+            using (MessageBoxForm fm = new MessageBoxForm())
             {
                 fm.TopLevel = true;
                 fm.TopMost = true;
@@ -91,7 +91,7 @@ namespace talribex.T_controls
         public static DialogResult Show(string message, string title, T_MsgBoxButtons buttons, T_MsgBoxIcon icon)
         {
             // Same sequence, passing the buttons and the icon.
-            using (MemoryLayout fm = new MemoryLayout())
+            using (MessageBoxForm fm = new MessageBoxForm())
             {
                 fm.TopLevel = true;
                 fm.TopMost = true;
@@ -112,7 +112,7 @@ namespace talribex.T_controls
         {
             // Same sequence, passing buttons, icon and animation style; this is the fullest form
             // of Show.
-            using (MemoryLayout fm = new MemoryLayout())
+            using (MessageBoxForm fm = new MessageBoxForm())
             {
                 fm.TopLevel = true;
                 fm.TopMost = true;

@@ -9,7 +9,7 @@ namespace talribex.T_controls
         {
             // Each call creates a new dialog. The message becomes the body text and the title
             // becomes the heading.
-            var f = new ResourceCollection();
+            var f = new BigMessageBoxForm();
             return f.ShowDialog(message, title);
         }
     }
