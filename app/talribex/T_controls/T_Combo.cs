@@ -68,18 +68,18 @@ namespace talribex.T_controls
 				return;
 			}
 
-			int num = 0;
+			int widest = 0;
 			foreach (object current in Items)
 			{
 				// The width is in pixels and uses the control's current Font and each item's
 				// displayed text.
-				int num2 = TextRenderer.MeasureText(GetItemText(current), Font).Width;
-				if (num2 > num)
+				int width = TextRenderer.MeasureText(GetItemText(current), Font).Width;
+				if (width > widest)
 				{
-					num = num2;
+					widest = width;
 				}
 			}
-			DropDownWidth = num;
+			DropDownWidth = widest;
 		}
 	}
 }

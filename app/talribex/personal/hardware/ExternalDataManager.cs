@@ -78,12 +78,12 @@ namespace talribex.personal.hardware
                 }
 
                 talribex.T_controls.TMetroMessageBox.Show(caller, Strings.SAVESUCCESS, Strings.LABEL_INFO, talribex.T_controls.MetroMsgBoxButtons.OK, talribex.T_controls.MetroMsgBoxIcon.Info);
-                ((MetroFramework.Forms.MetroForm)(object)caller).FocusMe();
+                ((MetroFramework.Forms.MetroForm)caller).FocusMe();
             }
             catch (Exception ex)
             {
                 talribex.T_controls.TMetroMessageBox.Show(caller, String.Format("{0}\n{1}", Strings.SAVEERROR, ex.Message), Strings.LABEL_ERROR, talribex.T_controls.MetroMsgBoxButtons.OK, talribex.T_controls.MetroMsgBoxIcon.Error);
-                ((MetroFramework.Forms.MetroForm)(object)caller).FocusMe();
+                ((MetroFramework.Forms.MetroForm)caller).FocusMe();
             }
         }
 
@@ -158,13 +158,13 @@ namespace talribex.personal.hardware
                 {
                     TMetroMessageBox.Show(caller, String.Format("{0} {1}", Strings.LOADSUCCESS, dt.ToLongDateString()), Strings.LABEL_INFO, talribex.T_controls.MetroMsgBoxButtons.OK, talribex.T_controls.MetroMsgBoxIcon.Info);
                 }
-                ((MetroFramework.Forms.MetroForm)(object)caller).FocusMe();
+                ((MetroFramework.Forms.MetroForm)caller).FocusMe();
                 return true;
             }
             catch (Exception ex)
             {
                 TMetroMessageBox.Show(caller, String.Format("{0}\n{1}", Strings.LOADERROR, ex.Message), Strings.LABEL_ERROR, talribex.T_controls.MetroMsgBoxButtons.OK, talribex.T_controls.MetroMsgBoxIcon.Error);
-                ((MetroFramework.Forms.MetroForm)(object)caller).FocusMe();
+                ((MetroFramework.Forms.MetroForm)caller).FocusMe();
             }
             return false;
         }
