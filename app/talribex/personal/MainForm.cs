@@ -168,7 +168,7 @@ namespace talribex.personal {
 			theSpinner.Top = (ClientSize.Height - theSpinner.Height) / 2;
 
 
-			mTabBlock.SelectedIndexChanged += this.tabsBlock_TabIndexChanged;
+			mTabBlock.SelectedIndexChanged += this.tabsBlock_SelectedIndexChanged;
 
 
 			mainMenu.Items.Remove(debugToolStripMenuItem);

@@ -333,7 +333,7 @@ namespace talribex.personal
             SetPhonebookStatus(enabled, tempCP);
         }
 
-        private void tabsBlock_TabIndexChanged(object sender, EventArgs e)
+        private void tabsBlock_SelectedIndexChanged(object sender, EventArgs e)
         {
             
         }
