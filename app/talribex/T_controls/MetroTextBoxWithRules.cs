@@ -120,21 +120,15 @@ namespace talribex.T_controls
 
         protected virtual void SayError()
         {
-            if (_isValid)
-            {
-                _isValid = false;
-
-                if (!firstCheckFilter)
-                {
-                    BackColor = ErrorBackColor;
-                    ForeColor = ErrorForeColor;
-                }
-                InvalidEvent?.Invoke(this, EventArgs.Empty);
-            }
-            else if (!firstCheckFilter)
+            if (!firstCheckFilter)
             {
                 BackColor = ErrorBackColor;
                 ForeColor = ErrorForeColor;
+            }
+            if (_isValid)
+            {
+                _isValid = false;
+                InvalidEvent?.Invoke(this, EventArgs.Empty);
             }
         }
 
