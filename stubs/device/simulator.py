@@ -358,6 +358,12 @@ def main():
     device = Device(parser.parse_args())
 
     def stop(signum, frame_):
+        # Pulled out: Windows tells the program at once that the port is gone. Here its USB watch
+        # (stubs/USBClassLibrary) polls, so the port goes first and the line drops once the watch
+        # has seen it go.
+        if os.path.lexists(device.args.port):
+            os.remove(device.args.port)
+            time.sleep(0.5)
         device.unplug()
         sys.exit(0)
     signal.signal(signal.SIGTERM, stop)
