@@ -241,7 +241,7 @@ namespace OopsAssistant.Tests
         }
 
         [Fact]
-        public void AnswerWithAWrongChecksumIsAskedAgain()
+        public void AnswerThatDoesNotServeTheRequestIsAskedAgain()
         {
             var start = fixture.Count(a => true);
             var corrupted = fixture.CorruptedFrames;
@@ -251,6 +251,24 @@ namespace OopsAssistant.Tests
 
             Assert.Equal(corrupted + 1, fixture.CorruptedFrames);
             Assert.Equal("4321", fixture.Since(start).First(a => a.Code == Enum_commandCode.COMMAND_GET).DataObj);
+
+            // a result type that no request expects
+            start = fixture.Count(a => true);
+            DeviceFixture.Fault("refuse CODE_TypeSetParam ANSWER_FreeOperationResult1");
+            fixture.Form.Invoke((Action)(() => fixture.Device.CommitVariations(new Dictionary<Enum_parameterCode, object> { { Enum_parameterCode.PARAM_SMS_PASSWORD, "5678" } })));
+            DeviceFixture.Wait(() => fixture.Since(start).Any(a => a.Code == Enum_commandCode.COMMAND_GET), 20);
+            Assert.Equal("5678", fixture.Since(start).First(a => a.Code == Enum_commandCode.COMMAND_GET).DataObj);
+
+            // a late answer to another command leaves the request to its timeout
+            using (var logic = new Logic())
+            {
+                var sent = 0;
+                logic.DataToSendEvent += (s, e) => Interlocked.Increment(ref sent);
+                logic.AddParameterRequest(Enum_commandCode.CODE_GetBatteryLevel);
+                foreach (var b in talribex.personal.hardware.Protocol.Protocol.CreateFrame((byte)Enum_commandCode.CODE_GetGsmLevel, new byte[] { 0, (byte)'3' }))
+                    logic.Port_device_DataReceived(b);
+                DeviceFixture.Wait(() => sent == 2, 5);
+            }
         }
 
         [Fact]

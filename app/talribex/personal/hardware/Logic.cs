@@ -170,7 +170,10 @@ namespace talribex.personal.hardware
                         // while answer handlers and the next send run.
                         ThreadPool.QueueUserWorkItem(e =>
                         {
-                        DataReceivedAnalyze(ans);
+                        // An answer type that no request expects counts as a failed attempt, as a
+                        // corrupted frame does, instead of ending the program on this thread.
+                        try { DataReceivedAnalyze(ans); }
+                        catch (WrongPathException ex) { Log.Error(ex.Message); TryToResend(); }
                         });
                         _lastSet = 0;
                         break;
@@ -219,6 +222,8 @@ namespace talribex.personal.hardware
             lock (__locker_out)
             {
                 Log.Debug(String.Format("Counter decrease = {0}", --STATIC_counter));
+                // Checked again here: another thread may have sent a request since the check above.
+                if (_actualRequest != null) { return; }
                 _receiveTimer.Start();
 
                 _actualRequest = (ParameterRequestsQueue.Count > 0) ? ParameterRequestsQueue.ExtDequeue() : UncountedRequestsQueue.ExtDequeue();
@@ -273,11 +278,11 @@ namespace talribex.personal.hardware
             lock (_lockerAnalyze)
             {
                 Log.Debug("Passed thread lock: _lockerAnalyze");
-                _receiveTimer?.Stop();
-                // Answers whose code does not match the pending command are ignored. The timer has
-                // already been stopped, though, so no timeout resend follows for that request.
+                // Answers whose code does not match the pending command are ignored, and the
+                // timer keeps running, so a timeout still resends that request.
                 if (_actualRequest != null && answer.Code == _actualRequest.Command)
                 {
+                    _receiveTimer?.Stop();
                     switch (answer.ResType)
                     {
                         case Enum_answer.ANSWER_OperationSuccesfully:
