@@ -84,6 +84,13 @@ namespace OopsAssistant.Tests
             var variation = memory.GetVariation();
             Assert.Equal(8, variation[Enum_parameterCode.PARAM_RING_VOLUME]);
             Assert.Equal((sbyte)-5, variation[Enum_parameterCode.PARAM_TIME_ZONE]);
+
+            // a list with nothing chosen, as a value that is not in it leaves it
+            var logMode = new ComboFilteredControl { Tag = "PARAM_UART_DEBUG_FLAGS", ComboFilteredStrings = new[] { "Off", "On" }, ComboValues = new[] { 0, 1 } };
+            form.Controls.Add(logMode);
+            memory.AllocateControlInMemory(logMode);
+            logMode.Value = 2;
+            Assert.Equal(Strings.SAVESUCCESS, AsUser(Path.Combine(folder, "unchosen.oops"), () => memory.SaveConfiguration(form)));
         }
 
         [Fact]

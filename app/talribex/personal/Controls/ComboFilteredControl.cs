@@ -61,9 +61,9 @@ namespace talribex.personal.Controls
         /// </value>
         public int Value
         {
-            // ComboValues must line up index for index with ComboFilteredStrings. Reading with no
-            // selection (index -1) or with ComboValues unset throws.
-            get { return ComboValues[mcombo_val.SelectedIndex]; }
+            // ComboValues must line up index for index with ComboFilteredStrings. With no
+            // selection it gives -1, as ComboControl does; with ComboValues unset it throws.
+            get { return mcombo_val.SelectedIndex < 0 ? -1 : ComboValues[mcombo_val.SelectedIndex]; }
 
             set
             {
