@@ -35,13 +35,23 @@ namespace OopsAssistant.Tests
                     var drawn = new GeofenceControl { Dock = DockStyle.Fill, Tag = "PARAM_GEOFENCE_AREAS" };
                     form.Controls.Add(drawn);
                     form.Show();
-                    // A double click on the map opens the panel for typing the corners.
-                    Find(drawn, "panel_manual").Show();
-                    Find(drawn, "manual_lat_1").Text = "41.91";
-                    Find(drawn, "manual_lon_1").Text = "12.46";
-                    Find(drawn, "manual_lat_2").Text = "41.90";
-                    Find(drawn, "manual_lon_2").Text = "12.48";
-                    ((Button)Find(drawn, "butt_manualSet")).PerformClick();
+                    foreach (var discarded in new[] { true, false })
+                    {
+                        // A double click on the map opens the panel for typing the corners.
+                        Find(drawn, "panel_manual").Show();
+                        Find(drawn, "manual_lat_1").Text = "41.91";
+                        Find(drawn, "manual_lon_1").Text = "12.46";
+                        Find(drawn, "manual_lat_2").Text = "41.90";
+                        Find(drawn, "manual_lon_2").Text = "12.48";
+                        ((Button)Find(drawn, "butt_manualSet")).PerformClick();
+                        if (!discarded) break;
+                        // a right click on the map discards the selection, so Save finds none
+                        var right = new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0);
+                        typeof(Control).GetMethod("OnMouseDown", Private).Invoke(Find(drawn, "map"), new object[] { right });
+                        typeof(Control).GetMethod("OnMouseUp", Private).Invoke(Find(drawn, "map"), new object[] { right });
+                        ((Button)Find(Find(drawn, "geoArea1"), "mbut_save")).PerformClick();
+                        Assert.False(((GeofenceAreaControl)Find(drawn, "geoArea1")).IsUsed);
+                    }
                     // saved as the second area (ID 1)
                     ((Button)Find(Find(drawn, "geoArea2"), "mbut_save")).PerformClick();
 
@@ -76,6 +86,10 @@ namespace OopsAssistant.Tests
                     Assert.False(Find(shown, "lbl_notAvailable").Visible);
                     Assert.Equal("41.91", Find(Find(shown, "geoArea2"), "lbl_lat_1").Text);
                     Assert.Empty(reloaded.GetVariation());
+
+                    // a value without the area, as a loaded file's, takes its outer fence off the map too
+                    shown.Value = new byte[160];
+                    Assert.Empty(((GMap.NET.WindowsForms.GMapOverlay)typeof(GeofenceControl).GetField("geofenceOuterOverlay", Private).GetValue(shown)).Polygons);
                 }
             }
             finally

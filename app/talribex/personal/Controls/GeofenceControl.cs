@@ -615,6 +615,8 @@ namespace talribex.personal.Controls
                     selectionOverlay.Polygons.Remove(polygonSelection);
                 if (polygonSelection_out != null)
                     selectionOverlay.Polygons.Remove(polygonSelection_out);
+                polygonSelection = null;
+                polygonSelection_out = null;
             }
 
             right_button_pressed = false;
@@ -854,7 +856,8 @@ namespace talribex.personal.Controls
         }
 
         /// <summary>
-        /// Clears the inner overlay and redraws every area marked used.
+        /// Clears the inner overlay, redraws every area marked used and removes the polygons of
+        /// the others.
         /// </summary>
         private void ReloadPolygons()
         {
@@ -877,6 +880,10 @@ namespace talribex.personal.Controls
                 if (area.IsUsed)
                 {
                     UpdateAreaInMap(area);
+                }
+                else
+                {
+                    RemovePolygon(area.ID);
                 }
             }
 
