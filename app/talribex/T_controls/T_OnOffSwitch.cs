@@ -137,13 +137,13 @@ namespace talribex.T_controls
             get { return _enabled; }
             set
             {
-                // Raised before the value is stored, so a handler reading Enabled sees the old
+                // Raised after the value is stored, so a handler reading Enabled sees the new
                 // value.
+                _enabled = value;
                 if (EnabledChanged != null)
                 {
                     EnabledChanged(this, new System.EventArgs());
                 }
-                _enabled = value;
                 refreshUI();
             }
         }
