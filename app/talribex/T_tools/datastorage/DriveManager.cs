@@ -23,8 +23,8 @@ namespace talribex.T_tools.datastorage
 
         
         /// <summary>
-        /// Returns false for any drive not reported as removable, and also on any exception while
-        /// starting or waiting for the process.
+        /// Returns false for any drive not reported as removable, on any exception while starting
+        /// or waiting for the process, and when the format command ends with an error code.
         /// </summary>
         public static bool FormatDrive_CommandLine(DriveInfo driveInfo, string label = "", DriveFormats fileSystem = DriveFormats.FAT32, bool quickFormat = true, bool enableCompression = false, int? clusterSize = null)
         {
@@ -67,6 +67,10 @@ namespace talribex.T_tools.datastorage
                 /* feed input stream */
                 formatProcess.StandardOutput.ReadToEnd();
                 formatProcess.WaitForExit();
+                if (formatProcess.ExitCode != 0)
+                {
+                    return false;
+                }
 
             }
             catch (Exception ex)
