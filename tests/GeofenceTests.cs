@@ -35,7 +35,7 @@ namespace OopsAssistant.Tests
                     var drawn = new GeofenceControl { Dock = DockStyle.Fill, Tag = "PARAM_GEOFENCE_AREAS" };
                     form.Controls.Add(drawn);
                     form.Show();
-                    foreach (var discarded in new[] { true, false })
+                    void TypeCorners()
                     {
                         // A double click on the map opens the panel for typing the corners.
                         Find(drawn, "panel_manual").Show();
@@ -44,14 +44,15 @@ namespace OopsAssistant.Tests
                         Find(drawn, "manual_lat_2").Text = "41.90";
                         Find(drawn, "manual_lon_2").Text = "12.48";
                         ((Button)Find(drawn, "butt_manualSet")).PerformClick();
-                        if (!discarded) break;
-                        // a right click on the map discards the selection, so Save finds none
-                        var right = new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0);
-                        typeof(Control).GetMethod("OnMouseDown", Private).Invoke(Find(drawn, "map"), new object[] { right });
-                        typeof(Control).GetMethod("OnMouseUp", Private).Invoke(Find(drawn, "map"), new object[] { right });
-                        ((Button)Find(Find(drawn, "geoArea1"), "mbut_save")).PerformClick();
-                        Assert.False(((GeofenceAreaControl)Find(drawn, "geoArea1")).IsUsed);
                     }
+                    TypeCorners();
+                    // a right click on the map discards the selection, so Save finds none
+                    var right = new MouseEventArgs(MouseButtons.Right, 1, 10, 10, 0);
+                    typeof(Control).GetMethod("OnMouseDown", Private).Invoke(Find(drawn, "map"), new object[] { right });
+                    typeof(Control).GetMethod("OnMouseUp", Private).Invoke(Find(drawn, "map"), new object[] { right });
+                    ((Button)Find(Find(drawn, "geoArea1"), "mbut_save")).PerformClick();
+                    Assert.False(((GeofenceAreaControl)Find(drawn, "geoArea1")).IsUsed);
+                    TypeCorners();
                     // saved as the second area (ID 1)
                     ((Button)Find(Find(drawn, "geoArea2"), "mbut_save")).PerformClick();
 
